@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Management;
+using MemoryClearing;
 
 namespace EasyPrintDriver
 {
@@ -81,9 +82,9 @@ namespace EasyPrintDriver
         {
             string ruta_aux = System.IO.Directory.GetCurrentDirectory();
             ruta_aux = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-            // CodeBase is a file URI. After GetDirectoryName it starts with "file:\", and that
-            // prefix must be removed to get a usable folder path.
-            ruta_aux = ruta_aux.Replace(@"file:\", "");
+            // CodeBase is a file URI. After GetDirectoryName it starts with "file:\" ("file:/" under
+            // Mono), and that prefix must be removed to get a usable folder path.
+            ruta_aux = ruta_aux.Replace(@"file:\", "").Replace("file:", "");
             string RutaInicial = ruta_aux;
             ruta_aux += @"\EASY_ESTILOS.ini";
 
@@ -342,7 +343,7 @@ namespace EasyPrintDriver
             {
                 if (tipoImpresora.Equals("TERMICA CONTROLADOR"))
                 {
-                    string estadoImp = "";
+                    string estadoImp = "OK";
                     if (tipoImpresion.Equals("TEXTO"))
                     {
                         this.CadenaImpresion = cadenaImpresion;

@@ -1,0 +1,81 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+using EasyPrintDriver;
+using Xunit;
+
+namespace Comercial.Tests
+{
+    // Necesitan la cola POS58 de stubs/printer/setup.sh: cada trabajo se agrega a su archivo.
+    [Collection("Impresora")]
+    public class ImpresionTests
+    {
+        private const string Archivo = "/var/spool/comercial-impresora/POS58";
+
+        private static long Tamanio()
+        {
+            return File.Exists(Archivo) ? new FileInfo(Archivo).Length : 0;
+        }
+
+        // Espera a que la cola termine sus trabajos y devuelve lo escrito desde 'desde', un byte por caracter.
+        private static string Salida(long desde)
+        {
+            for (int i = 0; i < 150; i++)
+            {
+                ProcessStartInfo info = new ProcessStartInfo("lpstat", "-o POS58") { UseShellExecute = false, RedirectStandardOutput = true };
+                using (Process lpstat = Process.Start(info))
+                {
+                    string pendientes = lpstat.StandardOutput.ReadToEnd();
+                    lpstat.WaitForExit();
+                    if (pendientes.Trim() == "")
+                        break;
+                }
+                Thread.Sleep(200);
+            }
+            byte[] todo = File.ReadAllBytes(Archivo);
+            return Encoding.GetEncoding(28591).GetString(todo, (int)desde, todo.Length - (int)desde);
+        }
+
+        [Fact]
+        public void TicketSaleDosVecesConAvanceYCorte()
+        {
+            string nro = "NRO. " + DateTime.Now.ToString("HHmmss");
+            string cadena = "NUMERO COPIAS:2@I@|RECIBO DE COBRO@C@TITULO|" + nro + "@C@TITULO|Documento      Número    Valor pagado@I@DETALLE|";
+            string impresora = "TM-H5000II Directo al Puerto";
+            string bandeja = "";
+            long antes = Tamanio();
+
+            string resultado = new ITEPrinterPos58().Print_Imprime_Documento(ref cadena, ref impresora, ref bandeja);
+
+            string copia = new string(' ', 12) + "RECIBO DE COBRO" + new string(' ', 12) + "\n"
+                + new string(' ', 14) + nro + new string(' ', 14) + "\n"
+                + "Documento      Número    Valor pagado   \n"
+                + "\x1B" + "d\x04" + "\x1Bm";
+            Assert.Equal("OK", resultado);
+            Assert.Equal(copia + copia, Salida(antes));
+        }
+
+        [Fact]
+        public void DibujadoConImpresoraNoInstaladaSaleEnLaColaPorDefecto()
+        {
+            long antes = Tamanio();
+
+            string resultado = new ITEPrinterPos58().Print_Imprime_Documento("NUMERO COPIAS:1@I@|RECIBO DE COBRO@C@TITULO|TOTAL 12.50@D@DETALLE|", "NO INSTALADA");
+
+            Assert.Equal("OK", resultado);
+            Assert.StartsWith("%!PS-Adobe", Salida(antes));
+        }
+
+        [Fact]
+        public void AlineacionesRellenanAlAnchoConfigurado()
+        {
+            ITEPrinterPos58 driver = new ITEPrinterPos58();
+
+            Assert.Equal("CLIENTE: JUAN PEREZ" + new string(' ', 21) + "\n", driver.TextoIzquierda("CLIENTE: JUAN PEREZ"));
+            Assert.Equal(new string(' ', 29) + "TOTAL 12.50\n", driver.TextoDerecha("TOTAL 12.50"));
+            Assert.Equal(new string('X', 40) + "\n", driver.TextoDerecha(new string('X', 45)));
+        }
+    }
+}
