@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Comercial;
 using System.Drawing.Printing;
-using CustomToolTipDemo;
 
 
 namespace Comercial

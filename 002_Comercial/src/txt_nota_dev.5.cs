@@ -6,7 +6,7 @@ using System.Data;
 using System.IO;
 using System.Drawing;
 using ControlEspera;
-using Comercial.Negocios;
+using clsPrintDriver = EasyPrintDriver.ITEPrinterPos58;
 using Comercial.Modelos;
 
 namespace Comercial
@@ -247,6 +247,16 @@ namespace Comercial
                 return false;
             }
 
+        }
+
+        /// <summary>
+        /// The saved draft, or "" when there is none.
+        /// </summary>
+        private string leertemporal()
+        {
+            if (!File.Exists("temporal.txt"))
+                return "";
+            return File.ReadAllText("temporal.txt");
         }
 
 

@@ -1,13 +1,11 @@
-using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using ControlDataTorrarex;
+using clsPrintDriver = EasyPrintDriver.ITEPrinterPos58;
 using LogicaConeccion2;
-using ClassCollection_TelriLor;
+using MemoryClearing;
 using System.Linq;
-using Clases;
 using System.Data.SqlClient;
 namespace Comercial
 {

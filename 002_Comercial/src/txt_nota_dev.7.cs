@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ControlEspera;
-using DevExpress.Data;
 using LogicaConeccion2;
 using Comercial.Modelos;
 using System.Data.SqlClient;

@@ -1,25 +1,11 @@
 using ControlEspera;
-using CustomToolTipDemo;
 using Exportable;
 using ExportarExcelXLSX;
-using logica;
 using LogicaConeccion2;
 using LogicaConeccion2.ws_comercial;
-using LogicaConeccion2.ws_invetarios;
-using LogicaConeccion2.WsConstanciasAgua;
-using LogicaConeccion2.WsFirmador;
-using LogicaConeccion2.WsLiquidacionCompra;
 using LogicaNegocioXML;
-using Comercial.Comandos;
-using Comercial.Comandos.Notas_de_Retencion;
-using Comercial.Comandos.Procesos.Firmas_Electronicas;
-using Comercial.Logica;
 using Comercial.Modelos;
-using Comercial.Modelos.DB.Facturas;
-using Comercial.Modelos.LiquidacionCompra;
 using Comercial.Properties;
-using Registro_EventLog;
-using ReglasNegocio.UnidadesFE;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -27,23 +13,115 @@ using System.Data;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using static Comercial.Delegates;
-using Comercial.Presentacion.Clientes;
-using Comercial.Presentacion.Activos_Fijos;
-using Comercial.Presentacion.Facturacion;
-using Comercial.Presentacion;
-using ServiceReference3;
-using Comercial.Presentacion.Ventas;
-using Comercial.Presentacion.Retenciones;
-using ReglasNegocio.Enumeracion;
-using Viatique_Gasolina;
-using ServiceReference2;
-using Multimarca.Presentacion.TransferenciaStock;
 
 namespace Comercial
 {
     public partial class txt_nota_dev : Form
     {
+        private string tipo_pago;
+        private string strweb;
+        private string usuario;
+        private string codigovendedor;
+        private string nombresvendedor;
+        private string Red;
+        private LogicaNegocioXML.LogicaNegocioXML logica;
+        private DataTable dt_datosRecibo;
+        private DataTable dtcliente;
+        private DataTable dt_cliente;
+        internal BancoModel bancoModelSeleccionado;
+        internal BancoTorrarexModel bancoTorrarexModelSeleccionado;
+        internal SerieFacturaModel serieSeleccionada;
+        internal NomenclaturaModel nomenclaturaSeleccionada;
+        internal RetencionesModel retencionSeleccioanda;
+        internal List<NotaCreditoSAP> notasCreditoSeleccioandas;
+        private List<NotaCreditoSAP> notasCreditoCliente;
+        private List<NotaCreditoSAP> notasCreditosFiltradas;
+        private decimal valor_total_pagos;
+        private decimal valor_cobrar;
+        private int posant;
+        private int filaant;
+        private bool noedit;
+        private int tmp_si;
+        private string FlagGuardar = "";
+        private List<uctr_filaPago> listpagos;
+
+        /// <summary>
+        /// Opens the receipt for the given user: the salesperson and the next receipt number come
+        /// from the service named by the web_wsComercial setting.
+        /// </summary>
+        public txt_nota_dev(string usuario)
+        {
+            InitializeComponent();
+            this.usuario = usuario;
+            logica = new LogicaNegocioXML.LogicaNegocioXML(Application.StartupPath);
+            strweb = Settings.Default.web_wsComercial;
+            Red = strweb;
+            txt_fecha_recibo.Text = Convert.ToString(DateTime.Now);
+            try
+            {
+                LogicaNegocios ln = new LogicaNegocios();
+                DataTable dtvendedor = ln.CodigoVendedor(usuario, strweb);
+                if (dtvendedor != null && dtvendedor.Rows.Count > 0)
+                {
+                    codigovendedor = dtvendedor.Rows[0]["codigovendedor"].ToString().Trim();
+                    nombresvendedor = dtvendedor.Rows[0]["nombre_vendedor"].ToString().Trim();
+                    this.Text += " - " + codigovendedor + " " + nombresvendedor;
+                }
+                txt_secuencial.Text = ln.SecuencialAsignado(usuario, strweb);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(GetMessageError(ex));
+            }
+        }
+
+        /// <summary>
+        /// Enter in the RUC box loads the client and its pending invoices.
+        /// </summary>
+        private void txt_ruc_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter)
+                return;
+            if (txt_ruc.Text.Trim() == "")
+            {
+                MessageBox.Show("Ingrese el RUC del cliente", "Advertencia...!!!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            try
+            {
+                LogicaNegocios ln = new LogicaNegocios();
+                DataTable dt = ln.CargarFacturasClientes(txt_ruc.Text.Trim(), strweb);
+                if (dt == null || dt.Rows.Count == 0)
+                {
+                    MessageBox.Show("No existe el cliente o no tiene facturas pendientes", "Advertencia...!!!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+                DatosCliente(dt);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(GetMessageError(ex));
+            }
+        }
+
+        /// <summary>
+        /// Puts the client on the form and binds a copy of its invoices, so the table kept in
+        /// dt_cliente stays whole whatever the grid's table goes through.
+        /// </summary>
+        private void DatosCliente(DataTable dt_cliente)
+        {
+            this.dt_cliente = dt_cliente;
+            dtcliente = dt_cliente;
+            txt_ruc.Text = dt_cliente.Rows[0]["numero_idcliente"].ToString();
+            txt_nomcliente.Text = dt_cliente.Rows[0]["nombre_cliente"].ToString();
+            txtRazonSocial.Text = dt_cliente.Rows[0]["nombre_cliente"].ToString();
+            txt_nomcliente.ReadOnly = true;
+            dg_facturas.AutoGenerateColumns = false;
+            dg_facturas.DataSource = dt_cliente.Copy();
+            dg_facturas.Enabled = true;
+            dg_pagos.Enabled = true;
+        }
+
         private void dg_pagos_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             #region almacenar las variables 
@@ -723,6 +801,50 @@ namespace Comercial
             }
 
             #endregion
+        }
+
+        /// <summary>
+        /// True when the service already holds a withholding for the row's invoice and tax code.
+        /// </summary>
+        private bool VerificarFacturaImpuesto(DataGridViewCellEventArgs e)
+        {
+            string factura = Convert.ToString(dg_pagos.Rows[e.RowIndex].Cells["seriefactura"].Value);
+            string impuesto = Convert.ToString(dg_pagos.Rows[e.RowIndex].Cells["impuesto"].Value);
+            if (factura == "" || impuesto == "")
+                return false;
+            LogicaNegocios ln = new LogicaNegocios();
+            return ln.VerificarRetencionImpuesto(strweb, factura, impuesto);
+        }
+
+        /// <summary>
+        /// The row's withholding is the chosen invoice's value times the percentage of its tax
+        /// code. Nothing is worked out until both are set.
+        /// </summary>
+        private void CalcularRetencion(DataGridViewCellEventArgs e)
+        {
+            string factura = Convert.ToString(dg_pagos.Rows[e.RowIndex].Cells["seriefactura"].Value);
+            string impuesto = Convert.ToString(dg_pagos.Rows[e.RowIndex].Cells["impuesto"].Value);
+            if (factura == "" || impuesto == "")
+                return;
+
+            decimal valorFactura = 0;
+            foreach (DataGridViewRow fila in dg_facturas.Rows)
+            {
+                if (Convert.ToString(fila.Cells["num_factura"].Value) == factura)
+                    valorFactura = Convert.ToDecimal(fila.Cells["valor_factura"].Value);
+            }
+
+            LogicaNegocios ln = new LogicaNegocios();
+            foreach (DataRow retencion in ln.RetencionesComercial(strweb).Rows)
+            {
+                if (retencion["ret_descripcion_corta"].ToString() == impuesto)
+                {
+                    decimal porcentaje = Convert.ToDecimal(retencion["ret_porcentaje"]);
+                    dg_pagos.Rows[e.RowIndex].Cells["porcentaje"].Value = porcentaje.ToString();
+                    dg_pagos.Rows[e.RowIndex].Cells["valor_pago"].Value = Math.Round(valorFactura * porcentaje / 100, 2);
+                    SumarPagos();
+                }
+            }
         }
     }
 }

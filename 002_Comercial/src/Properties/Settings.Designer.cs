@@ -39,7 +39,7 @@ namespace Comercial.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("https://proveedores.example/ws_comercial2/Service1.svc")]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:50180/ws_comercial2/Service1.svc")]
         public string web_wsComercial {
             get {
                 return ((string)(this["web_wsComercial"]));
