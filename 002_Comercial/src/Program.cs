@@ -12,6 +12,8 @@ namespace Comercial
         [STAThread]
         static void Main(string[] args)
         {
+            // Mono's WCF calls made from the UI thread stall under the WinForms synchronization context.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             if (args.Length == 0)

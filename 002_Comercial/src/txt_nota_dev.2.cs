@@ -32,7 +32,7 @@ namespace Comercial
                     {
                         // Only values above 100 are rejected, so exactly 100 is accepted. A
                         // rejected value is reset to the string "0".
-                        if (double.Parse(dg_pagos.Rows[fila].Cells[col].Value.ToString()) > (100))
+                        if (Convert.ToString(dg_pagos.Rows[fila].Cells[col].Value) != "" && double.Parse(dg_pagos.Rows[fila].Cells[col].Value.ToString()) > (100))
                         {
                             dg_pagos.Rows[fila].Cells[col].Value = "0";
                             MessageBox.Show("El valor del pocentaje no puede mayor a 100%");
@@ -188,9 +188,10 @@ namespace Comercial
             {
                 if (e.RowIndex >= 0 && e.RowIndex < dg_pagos.Rows.Count)
                 {
-                    // A null date converts to DateTime.MinValue, which never exceeds the limit, so
-                    // an empty date passes this check.
-                    DateTime f1 = Convert.ToDateTime(dg_pagos.Rows[e.RowIndex].Cells["fecha_pago"].Value);
+                    // A null or empty date converts to DateTime.MinValue, which never exceeds the
+                    // limit, so an empty date passes this check.
+                    object fecha = dg_pagos.Rows[e.RowIndex].Cells["fecha_pago"].Value;
+                    DateTime f1 = Convert.ToDateTime("".Equals(fecha) ? null : fecha);
                     // Limit is today plus 7 days. Example: on the 1st, a date of the 8th passes
                     // and the 9th is rejected.
                     DateTime f2 = DateTime.Now.Date.AddDays(7);

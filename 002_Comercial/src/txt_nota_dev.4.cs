@@ -294,7 +294,7 @@ namespace Comercial
                         if (r.Cells["cb_tipo_pago"].Value != null)
                         {
                             if (r.Cells["cb_tipo_pago"].Value.ToString().Trim() != "")
-                                cuerpo = cuerpo + "<tr><td>" + r.Cells["cb_tipo_pago"].Value + "</td><td>" + r.Cells["nro_documento"].Value + "</td><td>" + r.Cells["nota_devolucion"].Value + "</td><td>" + r.Cells["num_cheque"].Value + "</td><td>" + r.Cells["num_cuenta"].Value + "</td><td>" + r.Cells["banco"].Value + "</td><td>" + r.Cells["porcentaje"].Value + "</td><td>" + r.Cells["valor_pago"].Value + "</td><td>" + r.Cells["fecha_pago"].Value.ToString() + "</td><td>" + r.Cells["observacion"].Value + "</td></tr>";
+                                cuerpo = cuerpo + "<tr><td>" + r.Cells["cb_tipo_pago"].Value + "</td><td>" + r.Cells["nro_documento"].Value + "</td><td>" + r.Cells["nota_devolucion"].Value + "</td><td>" + r.Cells["num_cheque"].Value + "</td><td>" + r.Cells["num_cuenta"].Value + "</td><td>" + r.Cells["banco"].Value + "</td><td>" + r.Cells["porcentaje"].Value + "</td><td>" + r.Cells["valor_pago"].Value + "</td><td>" + r.Cells["fecha_pago"].Value + "</td><td>" + r.Cells["observacion"].Value + "</td></tr>";
 
                             DataRow myrow = dt_facturas.NewRow();
                             myrow["usuario"] = usuario;
@@ -470,7 +470,7 @@ namespace Comercial
                                 string respuesta = l.enviaremail_cobros(correos_cargados, correos_cargados2, asunto, cuerpo, dt_facturas, strweb);
 
                                 MessageBox.Show(respuesta);
-                                if (respuesta.Substring(5) != "Error")
+                                if (!respuesta.StartsWith("Error"))
                                     this.Close();
 
                             }
@@ -505,7 +505,7 @@ namespace Comercial
 
             try
             {
-                LogicaNegocioXML.LogicaNegocioXML logicaXML = new LogicaNegocioXML.LogicaNegocioXML(Application.StartupPath);
+                LogicaNegocioXML.LogicaNegocioXML logicaXML = new LogicaNegocioXML.LogicaNegocioXML(AppDomain.CurrentDomain.BaseDirectory);
                 DataTable dt = new DataTable();
                 dt = logicaXML.EjecturaSQL("select * from com_red where tipo in ('A','B')", "");
 

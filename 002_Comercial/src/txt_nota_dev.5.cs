@@ -15,9 +15,9 @@ namespace Comercial
     {
         private void dg_facturas_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            // The last row is the new-row placeholder. Editing it fills defaults: type FACT,
-            // today's date, and amount columns mirrored from column 8.
-            if (dg_facturas.Rows.Count - 1 == e.RowIndex)
+            // Editing the new-row placeholder fills defaults: type FACT, today's date, and
+            // amount columns mirrored from column 8.
+            if (dg_facturas.Rows[e.RowIndex].IsNewRow)
             {
                 if (e.ColumnIndex == 0)
                     dg_facturas.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "FACT";
@@ -122,10 +122,9 @@ namespace Comercial
                     dg_pagos.AllowUserToAddRows = true;
                     this.listpagos = new List<uctr_filaPago>();
                     dg_pagos.Rows.Clear();
-                    // Binding to an empty string drops the invoice data source. Afterwards
-                    // DataSource is no longer a DataTable, which is why the totals check casts it
-                    // inside a try.
-                    dg_facturas.DataSource = "";
+                    // Dropping the invoice data source leaves DataSource null, which is why the
+                    // totals check casts it inside a try.
+                    dg_facturas.DataSource = null;
                     dg_pagos.Refresh();
                     dg_facturas.Refresh();
                     this.dg_facturas.Enabled = false;
@@ -160,7 +159,7 @@ namespace Comercial
                 dg_pagos.AllowUserToAddRows = false;
                 this.listpagos = new List<uctr_filaPago>();
                 dg_pagos.Rows.Clear();
-                dg_facturas.DataSource = "";
+                dg_facturas.DataSource = null;
                 dg_pagos.Refresh();
                 dg_facturas.Refresh();
                 notasCreditosFiltradas = null;
@@ -284,8 +283,8 @@ namespace Comercial
             try
             {
                 decimal valorPagarPrincipal = 0;
-                // The cast fails when the grid was last bound to an empty string, as after a
-                // reset. The catch below swallows that and skips the per-invoice check entirely.
+                // After a reset the grid has no data source, so the table is null. The catch below
+                // swallows that and skips the per-invoice check entirely.
                 DataTable dtFacturas = (DataTable)dg_facturas.DataSource;//Este datatable guarda toda la informacion de las facturas con referencia a las notes de creditos seleccionadas en la hora del lanzamientro del recibo
                 DataTable dtRelaciones = new DataTable();//Tabla que se creara
                 dtRelaciones.Columns.Add("eliminar_pagos", typeof(Boolean));

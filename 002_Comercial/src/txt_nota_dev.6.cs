@@ -324,7 +324,7 @@ namespace Comercial
                                     dgvrd.Cells["banco"].Value + "</td><td>" +
                                     dgvrd.Cells["porcentaje"].Value + "</td><td>" +
                                     dgvrd.Cells["valor_pago"].Value + "</td><td>" +
-                                    dgvrd.Cells["fecha_pago"].Value.ToString() + "</td><td>" +
+                                    dgvrd.Cells["fecha_pago"].Value + "</td><td>" +
                                     dgvrd.Cells["observacion"].Value + "</td></tr>";
                             dr = dt_facturas.NewRow();
                             dr["usuario"] = this.usuario;

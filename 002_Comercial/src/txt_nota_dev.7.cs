@@ -29,7 +29,7 @@ namespace Comercial
                 #region VARIABLES
 
                 DataSet ds = new DataSet();
-                DataTable dtfacturasrefrescada = (DataTable)dg_facturas.DataSource;
+                DataTable dtfacturasrefrescada = ((DataTable)dg_facturas.DataSource).Copy();
                 DataTable dtfacturasconoriginal = (DataTable)dg_facturas.DataSource;
                 #endregion VARIABLES
 

@@ -53,7 +53,7 @@ namespace Comercial
         {
             InitializeComponent();
             this.usuario = usuario;
-            logica = new LogicaNegocioXML.LogicaNegocioXML(Application.StartupPath);
+            logica = new LogicaNegocioXML.LogicaNegocioXML(AppDomain.CurrentDomain.BaseDirectory);
             strweb = Settings.Default.web_wsComercial;
             Red = strweb;
             txt_fecha_recibo.Text = Convert.ToString(DateTime.Now);
@@ -141,13 +141,13 @@ namespace Comercial
 
             try
             {
-                // This block and the column-0 block at the end both react to a delete click. If
-                // "eliminar_pagos" is column 0, the row at e.RowIndex is removed here first, and
-                // the later block then reads and removes whatever row has moved into that index.
+                // The row is removed and the totals rebuilt here; returning keeps the column-0
+                // block at the end from removing the row that moves into this index.
                 if (dg_pagos.Columns[e.ColumnIndex].Name == "eliminar_pagos")
                 {
                     dg_pagos.Rows.Remove(dg_pagos.Rows[e.RowIndex]);
                     SumarPagos();
+                    return;
                 }
             }
             catch (Exception)
@@ -239,12 +239,10 @@ namespace Comercial
                             int rowIndex = 0;
                             foreach (DataGridViewRow rowTMP in dg_pagos.Rows)
                             {
-                                // This scan tests the "tipo_pago" column, while the equivalent
-                                // scan in the tax-code branch tests "cb_tipo_pago". Both scans
-                                // skip the clicked row by keeping their own counter, which only
-                                // stays aligned because it is incremented for every row, matching
-                                // or not.
-                                if (rowTMP.Cells["tipo_pago"].Value != null && rowTMP.Cells["tipo_pago"].Value.Equals("RETENCIONES"))
+                                // Both scans skip the clicked row by keeping their own counter,
+                                // which only stays aligned because it is incremented for every
+                                // row, matching or not.
+                                if (rowTMP.Cells["cb_tipo_pago"].Value != null && rowTMP.Cells["cb_tipo_pago"].Value.Equals("RETENCIONES"))
                                 {
                                     if (rowIndex == e.RowIndex)
                                     {
@@ -640,7 +638,7 @@ namespace Comercial
                             fila["seriefactura"] = Convert.ToString(dg_pagos.Rows[e.RowIndex].Cells["seriefactura"].Value);
                             fila["cb_tipo_pago"] = Convert.ToString(dg_pagos.Rows[e.RowIndex].Cells["cb_tipo_pago"].Value);
                             fila["nro_documento"] = Convert.ToString(notasCreditoSeleccioandas.ElementAt(i).NotaCredito);
-                            fila["fecha_pago"] = Convert.ToString(dg_pagos.Rows[e.RowIndex].Cells["fecha_pago"].Value);
+                            fila["fecha_pago"] = Convert.ToDateTime(dg_pagos.Rows[e.RowIndex].Cells["fecha_pago"].Value);
                             fila["valor_pago"] = dg_pagos.Rows[e.RowIndex].Cells["valor_pago"].Value;
                             dt_pagos_copy.Rows.Add(fila);
 
@@ -841,7 +839,7 @@ namespace Comercial
                 {
                     decimal porcentaje = Convert.ToDecimal(retencion["ret_porcentaje"]);
                     dg_pagos.Rows[e.RowIndex].Cells["porcentaje"].Value = porcentaje.ToString();
-                    dg_pagos.Rows[e.RowIndex].Cells["valor_pago"].Value = Math.Round(valorFactura * porcentaje / 100, 2);
+                    dg_pagos.Rows[e.RowIndex].Cells["valor_pago"].Value = Math.Round(valorFactura * porcentaje / 100, 2, MidpointRounding.AwayFromZero);
                     SumarPagos();
                 }
             }

@@ -24,6 +24,8 @@ namespace Comercial.Tests
             Formulario usuarioFormulario = new Formulario();
             Thread hilo = new Thread(() =>
             {
+                // As Main: without the WinForms synchronization context, where Mono's WCF calls from the UI thread stall.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 HashSet<Form> atendidos = new HashSet<Form>();
                 System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer { Interval = 100 };
                 reloj.Tick += (s, e) =>

@@ -6,6 +6,9 @@ using System.Threading;
 using EasyPrintDriver;
 using Xunit;
 
+// The form's printing tests and these share the printer's file: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Comercial.Tests
 {
     // Necesitan la cola POS58 de stubs/printer/setup.sh: cada trabajo se agrega a su archivo.

@@ -85,14 +85,14 @@ namespace Comercial.Tests
             string hoy = DateTime.Now.ToString("yyyy/MM/dd");
             DataTable tabla = TablaRecibo("tabla");
             tabla.Rows.Add("jperez", "JUAN PEREZ", "1790012345001", "DISTRIBUIDORA LA COSTA S.A.", "FACT", "001007000012345", "", "", "", "", "", "1120", "1120", "1120", hoy, "Documento", secuencial, "ACTIVO", "", "", "");
-            tabla.Rows.Add("jperez", "JUAN PEREZ", "1790012345001", "DISTRIBUIDORA LA COSTA S.A.", "RETENCIONES", "", "", "", "", "", "", "0", "0", "112", hoy, "", secuencial, "ACTIVO", "", "303", "001007000012345", DateTime.Today, 1);
-            tabla.Rows.Add("jperez", "JUAN PEREZ", "1790012345001", "DISTRIBUIDORA LA COSTA S.A.", "EFECTIVO", "", "", "", "", "", "", "0", "0", "1008", hoy, "", secuencial, "ACTIVO", "", "", "", DBNull.Value, 2);
+            tabla.Rows.Add("jperez", "JUAN PEREZ", "1790012345001", "DISTRIBUIDORA LA COSTA S.A.", "RETENCIONES", "", "", "", "", "", "", "0", "0", "11.20", hoy, "", secuencial, "ACTIVO", "", "343", "001007000012345", DateTime.Today, 1);
+            tabla.Rows.Add("jperez", "JUAN PEREZ", "1790012345001", "DISTRIBUIDORA LA COSTA S.A.", "EFECTIVO", "", "", "", "", "", "", "0", "0", "1108.80", hoy, "", secuencial, "ACTIVO", "", "", "", DBNull.Value, 2);
 
             Assert.StartsWith("Se envio Correctamente el Correo a los siguientes emails", ln.enviaremail_cobros_singuardar("jperez@torrarex.example", "x@torrarex.example", "sin guardar", "-", tabla, Url));
             Assert.Equal(0, ln.ObtenerTotal(secuencial, "jperez", Url).Rows.Count);
             Assert.Equal("Se envio Correctamente el Correo a los siguientes emails jperez@torrarex.example;pagos@lacosta.example",
                 ln.enviaremail_cobros("jperez@torrarex.example", "pagos@lacosta.example", secuencial + "/1790012345001", "<table></table>", tabla, Url));
-            Assert.True(ln.VerificarRetencionImpuesto(Url, "001007000012345", "303"));
+            Assert.True(ln.VerificarRetencionImpuesto(Url, "001007000012345", "343"));
             Assert.Equal(1120m, ln.ObtenerTotal(secuencial, "jperez", Url).Rows[0]["total"]);
             Assert.Equal(secuencial + "/1790012345001", ln.RecuperarCorreo(secuencial, "jperez", Url).Select("asunto like '%/1790012345001'")[0]["asunto"]);
             Assert.Equal("OK", ln.ActualizarEstadoReciboCobro(Url, "DEPOSITADO", secuencial, "papeleta 123"));
