@@ -156,6 +156,9 @@ namespace ws_comercial
         #region Recibos de cobro
         static void GuardarRecibo(DataTable datos)
         {
+            string secuencial = Dato(datos, "secuencial");
+            if (Almacen.Consulta("select 1 from recibos_cobro where secuencial = ? and usuario = ?", secuencial, Dato(datos, "usuario")).Rows.Count > 0)
+                throw new System.ServiceModel.FaultException("El secuencial " + secuencial + " ya fue registrado");
             HashSet<string> campos = new HashSet<string>(Almacen.Consulta("pragma table_info(recibos_cobro)").Rows.Cast<DataRow>().Select(r => r["name"].ToString()));
             List<DataColumn> columnas = datos.Columns.Cast<DataColumn>().Where(c => campos.Contains(c.ColumnName)).ToList();
             string sql = "insert into recibos_cobro (fecha_registro, " + string.Join(", ", columnas.Select(c => c.ColumnName)) +

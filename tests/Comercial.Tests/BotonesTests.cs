@@ -286,6 +286,22 @@ namespace Comercial.Tests
         }
 
         [Fact]
+        public void EnvioFallidoMuestraElErrorYNoCierra()
+        {
+            Formulario.Probar((frm, usuario) =>
+            {
+                string secuencial = Llenar(frm);
+                DataTable anulado = new DataTable("tabla_anulado") { Columns = { "usuario", "secuencial", "estado_secuencial" } };
+                anulado.Rows.Add("jperez", secuencial, "ANULADO");
+                Assert.Equal("OK", ln.AnularSecuencial(anulado, Url));
+                usuario.EnDialogo = RedLocal;
+                Formulario.Buscar<Button>(frm, "btn_Enviar").PerformClick();
+                Assert.StartsWith("Error", usuario.Mensajes.Last());
+                Assert.False(frm.IsDisposed);
+            });
+        }
+
+        [Fact]
         public void AnularSinSecuencialMuestraLaRespuestaYNoCierra()
         {
             Formulario.Probar((frm, usuario) =>
