@@ -9,32 +9,19 @@ namespace Comercial
     /// <summary>
     /// The withholding tax codes; the chosen one goes back to the receipt.
     /// </summary>
-    public partial class frmImpuestos : Form
+    public class frmImpuestos : frmLista
     {
-        public bool salir;
-        private txt_nota_dev frm;
-
         public frmImpuestos(string strweb, txt_nota_dev frm)
         {
-            InitializeComponent();
             this.frm = frm;
+            this.Text = "Impuestos";
             dg_lista.DataSource = new LogicaNegocios().RetencionesComercial(strweb);
         }
 
-        private void dg_lista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        protected override void Seleccionar(DataGridViewRow filaLista)
         {
-            if (e.RowIndex >= 0)
-                btnSeleccionar_Click(sender, e);
-        }
-
-        private void btnSeleccionar_Click(object sender, EventArgs e)
-        {
-            if (dg_lista.CurrentRow == null)
-                return;
-            DataRowView fila = (DataRowView)dg_lista.CurrentRow.DataBoundItem;
+            DataRowView fila = (DataRowView)filaLista.DataBoundItem;
             frm.retencionSeleccioanda = new RetencionesModel { ret_descripcion = fila["ret_descripcion"].ToString(), ret_descripcion_corta = fila["ret_descripcion_corta"].ToString() };
-            salir = true;
-            Close();
         }
     }
 }

@@ -9,32 +9,19 @@ namespace Comercial
     /// <summary>
     /// The banks a cheque can be drawn on; the chosen one goes back to the receipt.
     /// </summary>
-    public partial class frmListaBancosTorrarex : Form
+    public class frmListaBancosTorrarex : frmLista
     {
-        public bool salir;
-        private txt_nota_dev frm;
-
         public frmListaBancosTorrarex(string strweb, txt_nota_dev frm)
         {
-            InitializeComponent();
             this.frm = frm;
+            this.Text = "Bancos";
             dg_lista.DataSource = new LogicaNegocios().Bancos(strweb);
         }
 
-        private void dg_lista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        protected override void Seleccionar(DataGridViewRow filaLista)
         {
-            if (e.RowIndex >= 0)
-                btnSeleccionar_Click(sender, e);
-        }
-
-        private void btnSeleccionar_Click(object sender, EventArgs e)
-        {
-            if (dg_lista.CurrentRow == null)
-                return;
-            DataRowView fila = (DataRowView)dg_lista.CurrentRow.DataBoundItem;
+            DataRowView fila = (DataRowView)filaLista.DataBoundItem;
             frm.bancoTorrarexModelSeleccionado = new BancoTorrarexModel { banco = fila["banco"].ToString(), descripcion = fila["descripcion"].ToString() };
-            salir = true;
-            Close();
         }
     }
 }

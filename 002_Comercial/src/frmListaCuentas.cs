@@ -9,32 +9,19 @@ namespace Comercial
     /// <summary>
     /// The company's accounts for a transfer or deposit; the chosen one goes back to the receipt.
     /// </summary>
-    public partial class frmListaCuentas : Form
+    public class frmListaCuentas : frmLista
     {
-        public bool salir;
-        private txt_nota_dev frm;
-
         public frmListaCuentas(string strweb, txt_nota_dev frm)
         {
-            InitializeComponent();
             this.frm = frm;
+            this.Text = "Cuentas";
             dg_lista.DataSource = new LogicaNegocios().Cuentas(strweb);
         }
 
-        private void dg_lista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        protected override void Seleccionar(DataGridViewRow filaLista)
         {
-            if (e.RowIndex >= 0)
-                btnSeleccionar_Click(sender, e);
-        }
-
-        private void btnSeleccionar_Click(object sender, EventArgs e)
-        {
-            if (dg_lista.CurrentRow == null)
-                return;
-            DataRowView fila = (DataRowView)dg_lista.CurrentRow.DataBoundItem;
+            DataRowView fila = (DataRowView)filaLista.DataBoundItem;
             frm.bancoModelSeleccionado = new BancoModel { cuenta = fila["cuenta"].ToString(), numero = fila["numero"].ToString(), descripcion = fila["descripcion"].ToString() };
-            salir = true;
-            Close();
         }
     }
 }

@@ -9,15 +9,12 @@ namespace Comercial
     /// The invoices ticked in the receipt's grid, with the amount to collect of each; the chosen
     /// one goes back to the receipt.
     /// </summary>
-    public partial class frmListaFacturasCobrar : Form
+    public class frmListaFacturasCobrar : frmLista
     {
-        public bool salir;
-        private txt_nota_dev frm;
-
         public frmListaFacturasCobrar(txt_nota_dev frm, DataGridView dg_facturas)
         {
-            InitializeComponent();
             this.frm = frm;
+            this.Text = "Facturas";
             DataTable dt = new DataTable();
             dt.Columns.Add("num_factura");
             dt.Columns.Add("valor_acobrar");
@@ -29,20 +26,10 @@ namespace Comercial
             dg_lista.DataSource = dt;
         }
 
-        private void dg_lista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        protected override void Seleccionar(DataGridViewRow filaLista)
         {
-            if (e.RowIndex >= 0)
-                btnSeleccionar_Click(sender, e);
-        }
-
-        private void btnSeleccionar_Click(object sender, EventArgs e)
-        {
-            if (dg_lista.CurrentRow == null)
-                return;
-            DataRowView fila = (DataRowView)dg_lista.CurrentRow.DataBoundItem;
+            DataRowView fila = (DataRowView)filaLista.DataBoundItem;
             frm.serieSeleccionada = new SerieFacturaModel { seriefactura = fila["num_factura"].ToString(), valor = fila["valor_acobrar"].ToString() };
-            salir = true;
-            Close();
         }
     }
 }

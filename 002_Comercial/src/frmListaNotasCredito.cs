@@ -11,15 +11,14 @@ namespace Comercial
     /// The client's credit notes with the balance still free: each note's balance less what the
     /// receipt's payments already take from it. The chosen notes go back to the receipt.
     /// </summary>
-    public partial class frmListaNotasCredito : Form
+    public class frmListaNotasCredito : frmLista
     {
-        public bool salir;
-        private txt_nota_dev frm;
-
         public frmListaNotasCredito(List<NotaCreditoSAP> notasCreditoCliente, txt_nota_dev frm, DataTable dt_pagos, decimal valorFila)
         {
-            InitializeComponent();
             this.frm = frm;
+            this.Name = "frmListaNotasCredito";
+            this.ClientSize = new System.Drawing.Size(720, 350);
+            dg_lista.MultiSelect = true;
             this.Text = "Notas de crédito - valor a cubrir " + valorFila.ToString("0.00");
             List<NotaCreditoSAP> notas = new List<NotaCreditoSAP>();
             foreach (NotaCreditoSAP nota in notasCreditoCliente)
@@ -35,17 +34,9 @@ namespace Comercial
             dg_lista.DataSource = notas;
         }
 
-        private void dg_lista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0)
-                btnSeleccionar_Click(sender, e);
-        }
-
-        private void btnSeleccionar_Click(object sender, EventArgs e)
+        protected override void Seleccionar(DataGridViewRow fila)
         {
             frm.notasCreditoSeleccioandas = dg_lista.SelectedRows.Cast<DataGridViewRow>().OrderBy(x => x.Index).Select(x => (NotaCreditoSAP)x.DataBoundItem).ToList();
-            salir = true;
-            Close();
         }
     }
 }

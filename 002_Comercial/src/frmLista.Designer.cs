@@ -1,6 +1,6 @@
 namespace Comercial
 {
-    partial class frmListaNomenclaturas
+    partial class frmLista
     {
         /// <summary>
         /// Required designer variable.
@@ -57,16 +57,16 @@ namespace Comercial
             this.btnSeleccionar.UseVisualStyleBackColor = true;
             this.btnSeleccionar.Click += new System.EventHandler(this.btnSeleccionar_Click);
             // 
-            // frmListaNomenclaturas
+            // frmLista
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(520, 350);
             this.Controls.Add(this.dg_lista);
             this.Controls.Add(this.btnSeleccionar);
-            this.Name = "frmListaNomenclaturas";
+            this.Name = "frmLista";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Nomenclaturas";
+            this.Text = "Lista";
             ((System.ComponentModel.ISupportInitialize)(this.dg_lista)).EndInit();
             this.ResumeLayout(false);
 
@@ -74,7 +74,7 @@ namespace Comercial
 
         #endregion
 
-        private System.Windows.Forms.DataGridView dg_lista;
+        protected System.Windows.Forms.DataGridView dg_lista;
         private System.Windows.Forms.Button btnSeleccionar;
     }
 }
