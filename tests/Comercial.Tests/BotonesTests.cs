@@ -1,10 +1,7 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using LogicaConeccion2;
@@ -17,7 +14,6 @@ namespace Comercial.Tests
     public class BotonesTests
     {
         const string Url = ServicioFixture.Url;
-        const string Impresora = "/var/spool/comercial-impresora/POS58";
         readonly LogicaNegocios ln = new LogicaNegocios();
         readonly string hoy = DateTime.Today.ToString("yyyy-MM-dd");
 
@@ -42,24 +38,6 @@ namespace Comercial.Tests
         static void RedLocal(Form f)
         {
             Formulario.Buscar<Button>(f, "btnRedLocal").PerformClick();
-        }
-
-        static long Tamanio()
-        {
-            return File.Exists(Impresora) ? new FileInfo(Impresora).Length : 0;
-        }
-
-        // Lo que la cola escribió desde 'desde', cuando ya no le quedan trabajos.
-        static string Impreso(long desde)
-        {
-            for (int i = 0; i < 150; i++)
-                using (Process lpstat = Process.Start(new ProcessStartInfo("lpstat", "-o POS58") { UseShellExecute = false, RedirectStandardOutput = true }))
-                {
-                    if (lpstat.StandardOutput.ReadToEnd().Trim() == "") break;
-                    Thread.Sleep(200);
-                }
-            byte[] todo = File.ReadAllBytes(Impresora);
-            return Encoding.GetEncoding(28591).GetString(todo, (int)desde, todo.Length - (int)desde);
         }
 
         static int Veces(string texto, string buscado)
@@ -108,7 +86,7 @@ namespace Comercial.Tests
         public void ImprimirGuardaEnviaRegistraEImprimeElRecibo()
         {
             string secuencial = null;
-            long antes = Tamanio();
+            long antes = ImpresionTests.Tamanio();
             DateTime desde = DateTime.Now.AddSeconds(-1);
             Formulario.Probar((frm, usuario) =>
             {
@@ -127,7 +105,7 @@ namespace Comercial.Tests
                 .Single(r => r["idReciboCobro"].Equals(secuencial) && (DateTime)r["fechaRegistro"] >= desde);
             Assert.Contains("NRO. " + secuencial, guardado("tbl_ReciboCobroCliente")["cadenaImpresion"].ToString());
             Assert.Equal("001007000012345", guardado("tbl_ReciboCobroClienteFacturas")["numeroFactura"]);
-            Assert.Equal(2, Veces(Impreso(antes), "NRO. " + secuencial));
+            Assert.Equal(2, Veces(ImpresionTests.Salida(antes), "NRO. " + secuencial));
         }
 
         [Fact]
@@ -172,10 +150,10 @@ namespace Comercial.Tests
             Formulario.Probar((frm, usuario) =>
             {
                 string secuencial = Llenar(frm);
-                long antes = Tamanio();
+                long antes = ImpresionTests.Tamanio();
                 Formulario.Buscar<Button>(frm, "btnReimprimir").PerformClick();
 
-                string ticket = Impreso(antes);
+                string ticket = ImpresionTests.Salida(antes);
                 Assert.Equal(2, Veces(ticket, "NRO. " + secuencial));
                 Assert.Contains("EFECTIVO           1120.00", ticket);
                 Assert.False(Formulario.Buscar<DataGridView>(frm, "dg_facturas").Enabled);

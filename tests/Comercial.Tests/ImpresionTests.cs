@@ -17,13 +17,13 @@ namespace Comercial.Tests
     {
         private const string Archivo = "/var/spool/comercial-impresora/POS58";
 
-        private static long Tamanio()
+        internal static long Tamanio()
         {
             return File.Exists(Archivo) ? new FileInfo(Archivo).Length : 0;
         }
 
         // Espera a que la cola termine sus trabajos y devuelve lo escrito desde 'desde', un byte por caracter.
-        private static string Salida(long desde)
+        internal static string Salida(long desde)
         {
             for (int i = 0; i < 150; i++)
             {
