@@ -42,6 +42,11 @@ namespace Comercial
                {
                    return ex.Message;
                }
+               finally
+               {
+                   server.Dispose();
+                   correoEnviar.Dispose();
+               }
            }
            
            catch (Exception ex)

@@ -163,11 +163,12 @@ namespace Comercial
 
                             txt_valor_pagar.Text = Convert.ToString(Convert.ToDecimal(txt_total_facturas.Text) - Convert.ToDecimal(txt_total_pagos.Text));
                         }
+                        FormatoCelda = "";
                     }
 
                     // Reformats the row at index fila whenever a payment type was read in this
-                    // pass. This includes the removal path, where that index now holds the
-                    // following row.
+                    // pass. The removal path clears the type, because that index now holds the
+                    // following row or no row at all.
                     if (FormatoCelda != "")
                         cambiarfromatoceldas(FormatoCelda, fila);
                 }
@@ -392,7 +393,7 @@ namespace Comercial
             if (tmp_si == 1)
             {                
                 int Max_Filas = dg_pagos.RowCount - 1;
-                string TipoPago = dg_pagos.Rows[Max_Filas].Cells["cb_tipo_pago"].Value.ToString();
+                string TipoPago = Convert.ToString(dg_pagos.Rows[Max_Filas].Cells["cb_tipo_pago"].Value);
                 if (!TipoPago.Equals(""))
                 { 
                     dg_pagos.Rows.Add();
@@ -440,6 +441,11 @@ namespace Comercial
 
                 if (e.Control is TextBox)
                 {
+                    // The text editor is reused from column to column, so the key filters of the
+                    // previous column are removed before this column's filter is added.
+                    (e.Control as TextBox).KeyPress -= new KeyPressEventHandler(txtValidar_CeldaPress);
+                    (e.Control as TextBox).KeyPress -= new KeyPressEventHandler(txtValidar_CeldaPress1);
+                    (e.Control as TextBox).KeyPress -= new KeyPressEventHandler(soloNumeros_KeyPress);
                     if (((e.Control as TextBox).Name.Equals("") && dg_pagos.CurrentCell !=null && (dg_pagos.CurrentCell.ColumnIndex == 2)) || (dg_pagos.CurrentCell.ColumnIndex == 3) || (dg_pagos.CurrentCell.ColumnIndex == 4) || (dg_pagos.CurrentCell.ColumnIndex == 5) || (dg_pagos.CurrentCell.ColumnIndex == 6) || (dg_pagos.CurrentCell.ColumnIndex == 7) || dg_pagos.CurrentCell.ColumnIndex == 8 )
                     {
                         (e.Control as TextBox).KeyPress += new KeyPressEventHandler(txtValidar_CeldaPress);
@@ -524,9 +530,7 @@ namespace Comercial
                         dg_pagos.CommitEdit(DataGridViewDataErrorContexts.Display);
                         if (tipo_pago == "EFECTIVO")
                         {
-                            // For cash, the row at index 1 is removed, whatever the current row
-                            // is.
-                            dg_pagos.Rows.RemoveAt(1);
+                            if (dg_pagos.CurrentCell.RowIndex != 0) dg_pagos.Rows.RemoveAt(dg_pagos.CurrentCell.RowIndex);
                         }
                         else if (tipo_pago == "PRONTO PAGO")
                         {
@@ -631,8 +635,8 @@ namespace Comercial
 
         /// <summary>
         /// Reports whether any invoice row has its selection checkbox ticked. It stops at the first
-        /// ticked row. An empty grid, a null checkbox value met before any ticked row, or any
-        /// exception all give false, so callers treat every doubtful case as "no invoice selected".
+        /// ticked row, and a row whose checkbox was never touched (null) is passed over. An empty
+        /// grid or any exception gives false, so callers treat it as "no invoice selected".
         /// </summary>
         private bool VerificaSeleccionFacturas(int fila)
         {
@@ -642,7 +646,7 @@ namespace Comercial
                 {
                     DataGridViewCheckBoxCell ch1 = (DataGridViewCheckBoxCell)dg_facturas.Rows[i].Cells["seleccion_factura"];
                     if (ch1.Value == null)
-                        return false;
+                        continue;
                     if (Convert.ToBoolean(ch1.Value))
                     {
                         return true;

@@ -117,10 +117,9 @@ namespace Comercial
                     {
                         if (fechaPago > frechaMaxima15Dias)
                         {
-                            // The upper bound is 13 months past the 7-day limit, not past today:
-                            // with today at 1 March the limit is 8 March and the last accepted
-                            // date is 8 April of the following year.
-                            if (fechaPago > frechaMaxima15Dias.AddMonths(13))
+                            // The upper bound is 13 months past today: with today at 1 March the
+                            // last accepted date is 1 April of the following year.
+                            if (fechaPago > fechaActual.Date.AddMonths(13))
                             {
                                 MessageBox.Show("La fecha de pago no puede ser mayor a 13 meses.");
 
@@ -278,6 +277,7 @@ namespace Comercial
                             // to any total.
                             dg_pagos.Rows[e.RowIndex].Cells["valor_pago"].Value = 0;
                             MessageBox.Show("No seleccionó ninguna forma de pago, por favor revisar", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            return;
                         }
 
                         // Credit notes, early-payment discounts and commercial discounts together

@@ -598,9 +598,10 @@ namespace Comercial
             try
             {
                 // Only unnamed text editors in column index 7 get the key filter. Every other
-                // column accepts any input.
+                // column accepts any input, so the filter is first taken off the reused editor.
                 if (e.Control is TextBox)
                 {
+                    (e.Control as TextBox).KeyPress -= new KeyPressEventHandler(txtValidarfacturas_CeldaPress);
                     if ((e.Control as TextBox).Name.Equals(""))
                         if (dg_facturas.CurrentCell != null && dg_facturas.CurrentCell.ColumnIndex == 7)
                         {

@@ -45,9 +45,11 @@ namespace Comercial
                 if (e.ColumnIndex == 8)
                 {
                     // Column 8 drives both amount columns, so a value typed there overwrites 5 and
-                    // 6. Empty text here throws FormatException.
-                    dg_facturas.Rows[e.RowIndex].Cells[6].Value = Convert.ToDouble(dg_facturas.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-                    dg_facturas.Rows[e.RowIndex].Cells[5].Value = Convert.ToDouble(dg_facturas.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                    // 6. Empty or non-numeric text gives 0.
+                    double valor8;
+                    double.TryParse(Convert.ToString(dg_facturas.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out valor8);
+                    dg_facturas.Rows[e.RowIndex].Cells[6].Value = valor8;
+                    dg_facturas.Rows[e.RowIndex].Cells[5].Value = valor8;
                 }
             }
             else
@@ -412,6 +414,7 @@ namespace Comercial
                 // The logo is shrunk to fit inside 200x40 before the receipt is built. A logo
                 // already smaller in both directions is kept as it is.
                 pictureBox1.Image = GetScaledPicture(bmp, 200, 40);
+                if (pictureBox1.Image != bmp) bmp.Dispose();
 
                 DataTable dtRecibo_Cobro = logica.EstructuraTablaReciboCobro();
                 DataTable dtReciboCobroFactura = logica.EstructuraTablaReciboCobroFactura();
@@ -608,9 +611,11 @@ namespace Comercial
                     ds.Tables.Add(dtRecibo_Cobro);
                     ds.Tables.Add(dtReciboCobroFactura);
                     bool[] boEjecutar = { true, true };
-                    // The save result is not checked. Printing and the success message follow
-                    // whatever the save returns.
+                    // A failed save is reported; the receipt is already registered and mailed, so
+                    // it is still printed.
                     String resultado = logica.guardarvariastablas(ds, boEjecutar);
+                    if (!resultado.Equals("OK"))
+                        MessageBox.Show("El recibo no se guardó en la base local: " + resultado, "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                     // The copy count goes to the printer in the header text of the print string,
                     // not as a separate argument.
@@ -684,7 +689,7 @@ namespace Comercial
         }
 
         /// <summary>
-        /// The Graphics object is never disposed; the caller owns the returned bitmap.
+        /// The caller owns the returned bitmap.
         /// </summary>
         protected Bitmap GetResizedImage(Bitmap source, int width, int height)
         {
@@ -695,6 +700,7 @@ namespace Comercial
             g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
             g.CompositingQuality = System.Drawing.Drawing2D.CompositingQuality.HighQuality;
             g.DrawImage(source, 0, 0, width, height);
+            g.Dispose();
             return result;
         }
     }

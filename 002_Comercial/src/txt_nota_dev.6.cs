@@ -455,11 +455,10 @@ namespace Comercial
                                 }
                                 else
                                 {
-                                    // Convert.ToBoolean on the text of posfechado requires "True"
-                                    // or "False". An empty or null cell throws here.
-                                    dr["rrp_posfechado"] = (Convert.ToBoolean(dgvrd.Cells["posfechado"].Value.ToString()) ? "S" : "N");
+                                    // A posfechado cell never ticked (null) counts as not postdated.
+                                    dr["rrp_posfechado"] = (Convert.ToBoolean(dgvrd.Cells["posfechado"].Value) ? "S" : "N");
 
-                                    if (dgvrd.Cells["posfechado"].Value != null && !Convert.ToBoolean(dgvrd.Cells["posfechado"].Value)) // este si permite pendiente de depósito
+                                    if (dgvrd.Cells["posfechado"].Value == null || !Convert.ToBoolean(dgvrd.Cells["posfechado"].Value)) // este si permite pendiente de depósito
                                         band = true;
                                     else band = false;
                                     dgvrd.Cells["estadodeposito"].Value = band ? "PENDIENTE DEPOSITO" : "REGISTRO COMPLETO";
@@ -548,9 +547,9 @@ namespace Comercial
                         strEmailDestino = strEmailOrigen;
                         foreach (DataRow dw in dt_email.Rows)
                         {
-                            // Extra addresses are skipped when their text already appears anywhere
-                            // in the list, because this is a substring check, not an exact match.
-                            if (!dw["email_extra"].ToString().Trim().Equals("") && !strEmailDestino.Contains(dw["email_extra"].ToString().Trim()))
+                            // Extra addresses are skipped when the same address is already in the
+                            // list.
+                            if (!dw["email_extra"].ToString().Trim().Equals("") && !strEmailDestino.Split(';').Contains(dw["email_extra"].ToString().Trim()))
                             {
                                 strEmailDestino = strEmailDestino + ";" + dw["email_extra"].ToString().Trim();
                             }

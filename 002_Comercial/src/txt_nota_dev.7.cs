@@ -129,7 +129,7 @@ namespace Comercial
 
                     var sql = $"Select [cct_codigo_sap] from [cli].[tbl_ClienteSAP] where cct_numero_id_cliente ='{nm_idc}'";
                     var dt_TRM = ln.CargarTRM(strweb, sql);
-                    var codsap = dt_TRM.Rows[0].ItemArray[0].ToString();
+                    var codsap = dt_TRM.Rows.Count > 0 ? dt_TRM.Rows[0].ItemArray[0].ToString() : "";
 
                     var sqlVentas = "select sum(total) from (" +
                                    "SELECT ISNULL(SUM(total),0) as total  FROM dbo.com_orden_pedidos (nolock) WHERE tipo_idcliente='" + tp_idc + "' and numero_idcliente='" + nm_idc + "' AND estado_pedido <> 'N' and opd_cargado_sap is null and(opd_es_gratuito is null or opd_es_gratuito = '' or opd_es_gratuito = 'N') " +
@@ -185,6 +185,7 @@ namespace Comercial
                         }
 
                     }
+                    OpenFD.Dispose();
 
 
                     #endregion GUARDAR ARCHIVO
@@ -206,7 +207,7 @@ namespace Comercial
             catch (Exception ex)
             {
                 MessageBox.Show("Error al exportar: " + ex.Message);
-
+                throw;
             }
 
         }

@@ -291,20 +291,19 @@ namespace Comercial
                         {
                             // RowCount - 1 skips the grid's trailing new-row placeholder. The sum
                             // covers only rows of credit note, prompt payment or trade discount
-                            // type that point at the chosen invoice. A null type or invoice cell
-                            // throws, and the catch below then drops the whole assignment
-                            // silently.
+                            // type that point at the chosen invoice; a row with no type or no
+                            // invoice yet is passed over.
                             for (int i = 0; i < dg_pagos.RowCount - 1; i++)
                             {
                                 DataGridViewRow rowTemp = dg_pagos.Rows[i];
                                 
                                 // The double negation reads as "the type is one of these three",
                                 // which matches the types that can reach this branch.
-                                if (!(!rowTemp.Cells["cb_tipo_pago"].Value.Equals("NOTA DE CRÉDITO") &&
-                                        !rowTemp.Cells["cb_tipo_pago"].Value.Equals("PRONTO PAGO") &&
-                                        !rowTemp.Cells["cb_tipo_pago"].Value.Equals("DESCUENTO COMERCIAL")))
+                                if (!(!"NOTA DE CRÉDITO".Equals(rowTemp.Cells["cb_tipo_pago"].Value) &&
+                                        !"PRONTO PAGO".Equals(rowTemp.Cells["cb_tipo_pago"].Value) &&
+                                        !"DESCUENTO COMERCIAL".Equals(rowTemp.Cells["cb_tipo_pago"].Value)))
                                 {
-                                    if (rowTemp.Cells["seriefactura"].Value.Equals(serieSeleccionada.seriefactura))
+                                    if (serieSeleccionada.seriefactura.Equals(rowTemp.Cells["seriefactura"].Value))
                                     {
                                         valor_factura_aux += Convert.ToDecimal(rowTemp.Cells["valor_pago"].Value);
                                     }
@@ -605,7 +604,7 @@ namespace Comercial
                     }
                     #endregion
 
-                    frmListaNotasCredito ncredito = new frmListaNotasCredito(notasCreditoCliente, this, dt_pagos_copy, Convert.ToDecimal(dg_pagos.Rows[e.RowIndex].Cells["valor_pago"].Value));
+                    frmListaNotasCredito ncredito = new frmListaNotasCredito(notasCreditoCliente, this, dt_pagos_copy, Convert.ToDecimal("".Equals(dg_pagos.Rows[e.RowIndex].Cells["valor_pago"].Value) ? null : dg_pagos.Rows[e.RowIndex].Cells["valor_pago"].Value));
                     ncredito.ShowDialog();
                     if (ncredito.salir)
                     {
@@ -785,10 +784,8 @@ namespace Comercial
 
                         valor_total_aux = Convert.ToDecimal(txt_total_pagos.Text);
                         txt_total_pagos.Text = Convert.ToString(valor_total_aux - totalVal_pago_ingresado);
-                        // valor_total_pagos receives the grand total read before the subtraction.
-                        // For example, with a total of 500 and a row of 120, the textbox shows 380
-                        // while valor_total_pagos holds 500.
-                        valor_total_pagos = valor_total_aux;
+                        // valor_total_pagos keeps the new grand total shown in txt_total_pagos.
+                        valor_total_pagos = valor_total_aux - totalVal_pago_ingresado;
 
                         // The remaining amount due is recomputed from the textboxes. For example,
                         // invoices 1000 and payments 380 leave 620 in txt_valor_pagar.

@@ -109,6 +109,47 @@ namespace Comercial.Tests
         }
 
         [Fact]
+        public void SiLaBaseLocalNoGuardaElReciboLoAvisa()
+        {
+            LogicaNegocioXML.LogicaNegocioXML local = new LogicaNegocioXML.LogicaNegocioXML(AppDomain.CurrentDomain.BaseDirectory);
+            local.EjecturaSQL("create trigger sin_espacio before insert on tbl_ReciboCobroClienteFacturas begin select raise(abort, 'disco lleno'); end", "");
+            try
+            {
+                Formulario.Probar((frm, usuario) =>
+                {
+                    Llenar(frm);
+                    usuario.EnDialogo = RedLocal;
+                    Formulario.Buscar<Button>(frm, "btnImprimir").PerformClick();
+                    Assert.Contains(usuario.Mensajes, m => m.StartsWith("El recibo no se guardó en la base local: ERROR"));
+                });
+            }
+            finally
+            {
+                local.EjecturaSQL("drop trigger sin_espacio", "");
+            }
+        }
+
+        [Fact]
+        public void UnChequeAlDiaSinMarcarPosfechadoSeImprimePendienteDeDeposito()
+        {
+            string secuencial = null;
+            Formulario.Probar((frm, usuario) =>
+            {
+                secuencial = Llenar(frm);
+                DataGridView pagos = Formulario.Buscar<DataGridView>(frm, "dg_pagos");
+                pagos.Rows[0].Cells["cb_tipo_pago"].Value = "CHEQUE";
+                foreach (string[] celda in new[] { new[] { "cuentacheque", "CUENTA 1" }, new[] { "num_cheque", "4521" }, new[] { "num_cuenta", "0001" }, new[] { "banco", "PRODUBANCO" }, new[] { "fecha_pago", DateTime.Today.ToString("yyyy.MM.dd") }, new[] { "valor_pago", "1120.00" } })
+                    pagos.Rows[0].Cells[celda[0]].Value = celda[1];
+                Formulario.Evento(pagos, "OnCellEndEdit", new DataGridViewCellEventArgs(pagos.Columns["valor_pago"].Index, 0));
+                usuario.EnDialogo = RedLocal;
+                Formulario.Buscar<Button>(frm, "btnImprimir").PerformClick();
+                Assert.Equal("El recibo se imprimió correctamente y fue enviado al correo del cliente", usuario.Mensajes.Last());
+            });
+
+            Assert.Equal("CHEQUE", ln.Depositos("1790012345001", Url).Select("secuencial = '" + secuencial + "'").Single()["tipopago"]);
+        }
+
+        [Fact]
         public void EnviarSoloMandaElCorreoYCierra()
         {
             string secuencial = null;

@@ -183,6 +183,29 @@ namespace Comercial.Tests
         }
 
         [Fact]
+        public void UnaNotaSinFacturaNoImpideElDescuentoYLaFacturaSaldadaNoTomaMas()
+        {
+            Formulario.Probar((frm, usuario) =>
+            {
+                Cliente(frm, "1790012345001", 1);
+                DataGridView pagos = Formulario.Buscar<DataGridView>(frm, "dg_pagos");
+                int nota = Pago(frm, "NOTA DE CRÉDITO");
+                int descuento = Pago(frm, "DESCUENTO COMERCIAL");
+                usuario.EnDialogo = Elegir("001007000012377");
+                Clic(pagos, descuento, "seriefactura");
+                Assert.Equal(260.50m, Convert.ToDecimal(pagos.Rows[descuento].Cells["valor_pago"].Value));
+                Assert.Equal(260.50m, Total(frm, "txt_total_desc_com"));
+
+                Clic(pagos, nota, "seriefactura");
+                Assert.Equal("La factura se encuentra saldada", usuario.Mensajes.Last());
+                string lista = null;
+                usuario.EnDialogo = f => { lista = f.Text; f.DialogResult = DialogResult.Cancel; };
+                Clic(pagos, nota, "nro_documento");
+                Assert.Equal("Notas de crédito - valor a cubrir 0.00", lista);
+            });
+        }
+
+        [Fact]
         public void LaFechaDelChequeNoEsPasadaNiPasaDeTreceMesesYSobreSieteDiasEsPosfechado()
         {
             Formulario.Probar((frm, usuario) =>
