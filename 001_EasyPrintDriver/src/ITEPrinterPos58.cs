@@ -348,8 +348,7 @@ namespace EasyPrintDriver
                     {
                         this.CadenaImpresion = cadenaImpresion;
                         pd_ArmarCadena();
-                        // In text mode, the already-built string is sent once per copy. The
-                        // counter is not reset first, so the header is only parsed if it was 0.
+                        // In text mode, the already-built string is sent once per copy.
                         for (int i = 0; i < nroCopias; i++)
                         {
                             this.ImprimirTicket(NombreImpresora);
@@ -936,6 +935,8 @@ namespace EasyPrintDriver
         //Arma la cadena completa del documento
         private void pd_ArmarCadena()
         {
+            count = 0; //Numero de renglon
+            cadenaImprimir = "";
             string[] temp1 = CadenaImpresion.Split('|');
             string cadena = "";
             try
