@@ -1094,10 +1094,10 @@ namespace EasyPrintDriver
                 cmd_avance = "\u001Bd" + "\x07";
                 cmd_cajonero = "\x1Bp" + "\0" + (char)15 + ((char)150);
                 cmd_corte = "\x1Bm";
-                // Accented letters are swapped for the printer's own characters before the UTF-8
-                // send. TERMICA CONTROLADOR sends the text unchanged.
+                // Accented letters are swapped for the printer's own characters before the send,
+                // one byte per character. TERMICA CONTROLADOR sends the text unchanged.
                 CambiosTildes();
-                RawPrinterHelper.SendUtf8StringToPrinter(impresora, cadenaImprimir);
+                RawPrinterHelper.SendStringToPrinter(impresora, cadenaImprimir);
                 RawPrinterHelper.SendStringToPrinter(impresora, cmd_avance);
                 if (AbrirCajonero)
                     RawPrinterHelper.SendStringToPrinter(impresora, cmd_cajonero);
@@ -1109,7 +1109,7 @@ namespace EasyPrintDriver
                 cmd_corte = "\x1Bm";
                 cmd_avance = "\u001Bd" + "\x04";
                 CambiosTildes();
-                RawPrinterHelper.SendUtf8StringToPrinter(impresora, cadenaImprimir);
+                RawPrinterHelper.SendStringToPrinter(impresora, cadenaImprimir);
                 RawPrinterHelper.SendStringToPrinter(impresora, cmd_avance);
                 RawPrinterHelper.SendStringToPrinter(impresora, cmd_corte);
             }
