@@ -1060,12 +1060,13 @@ namespace EasyPrintDriver
         //Obtiene el numero de copias a sacar del documento
         private void ObtenerCopias()
         {
-            // The copy count is read from the first '~' row while the counter is still 0. If the
-            // counter is not 0, nroCopias keeps its previous value.
+            // The copy count is read from the first '@' row. This runs on the raw string, before
+            // pd_PrintPage rewrites the markers to '~'.
+            count = 0; //Numero de renglon
             string[] temp1 = CadenaImpresion.Split('|');
             foreach (string temp in temp1) //Ahora comenzamos a sacar las columnas
             {
-                string[] temp2 = temp.Split('~');
+                string[] temp2 = temp.Split('@');
                 if (temp2.Length > 1)
                 {
                     string celda = temp2[0];
