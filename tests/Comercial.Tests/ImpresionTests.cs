@@ -71,6 +71,42 @@ namespace Comercial.Tests
             Assert.StartsWith("%!PS-Adobe", Salida(antes));
         }
 
+        // El driver lee EASY_ESTILOS.ini solo al crearse: se cambia una línea y se restaura enseguida.
+        private static ITEPrinterPos58 Driver(string linea, string cambio)
+        {
+            string ini = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EASY_ESTILOS.ini");
+            string original = File.ReadAllText(ini);
+            File.WriteAllText(ini, original.Replace(linea, cambio));
+            try { return new ITEPrinterPos58(); }
+            finally { File.WriteAllText(ini, original); }
+        }
+
+        private static string Imprimir(ITEPrinterPos58 driver, string cadena)
+        {
+            string impresora = "", bandeja = "";
+            long antes = Tamanio();
+            Assert.Equal("OK", driver.Print_Imprime_Documento(ref cadena, ref impresora, ref bandeja));
+            return Salida(antes);
+        }
+
+        [Fact]
+        public void MatricialReusadoSacaSoloElTicketNuevoConTildesDeUnByte()
+        {
+            ITEPrinterPos58 driver = Driver("TIPO_IMPRESORA=TERMICA CONTROLADOR", "TIPO_IMPRESORA=MATRICIAL");
+            Imprimir(driver, "NUMERO COPIAS:1@I@|Camión@I@DETALLE|");
+
+            string copia = "Se\u00A4al" + new string(' ', 35) + "\n\u001Bd\x07\x1Bm";
+            Assert.Equal(copia + copia, Imprimir(driver, "NUMERO COPIAS:2@I@|Señal@I@DETALLE|"));
+        }
+
+        [Fact]
+        public void DibujadoTermicoSacaLasCopiasDeCadaTicket()
+        {
+            ITEPrinterPos58 driver = Driver("TIPOIMPRESION=TEXTO", "TIPOIMPRESION=GRAFICO");
+            foreach (int copias in new[] { 2, 1 })
+                Assert.Equal(copias, Imprimir(driver, "NUMERO COPIAS:" + copias + "@I@|RECIBO@C@TITULO|").Split(new[] { "%!PS-Adobe" }, StringSplitOptions.None).Length - 1);
+        }
+
         [Fact]
         public void AlineacionesRellenanAlAnchoConfigurado()
         {
