@@ -1584,7 +1584,7 @@ namespace EasyPrintDriver
                         {
                             // A printer counts as online unless WorkOffline is true or
                             // PrinterStatus is 7.
-                            if (printer["WorkOffline"].ToString().ToLower().Equals("true") || (printer["PrinterStatus"].Equals(7)))
+                            if (printer["WorkOffline"].ToString().ToLower().Equals("true") || (printer["PrinterStatus"].ToString().Equals("7")))
                                 //PrinterStatus 7 cuando la impresora está detectada pero en estado Offline. WorkOffline true cuando la impresora está desconectada físicamente.
                                 IsOnline = false;
                             else
