@@ -307,6 +307,10 @@ namespace EasyPrintDriver
                 {
                     throw new Exception("Error al imprimir documento:" + e.Message);
                 }
+                finally
+                {
+                    pd.Dispose();
+                }
             }
             if (AbrirCajonero)
             {
