@@ -72,6 +72,7 @@ namespace EasyPrintDriver
         }
         public ITEPrinterPos58(string tipoImpresora)
         {
+            this.tipoImpresora = tipoImpresora;
             LeerArchivoConfiguracion();
 
         }
@@ -90,6 +91,7 @@ namespace EasyPrintDriver
 
             int tamLetra = 0;
             string fuenteEncabezado = "Arial";
+            string tipoRecibido = tipoImpresora;
             string lineaLectura;
             string[] Archivo_contenido;
 
@@ -97,7 +99,7 @@ namespace EasyPrintDriver
             {
                 // Each line is read as KEY=value. A line for a known key with no '=', or a TAMANIO
                 // that is not a number, throws. All keys after that line are then ignored, and the
-                // type falls back to MATRICIAL.
+                // type falls back to MATRICIAL. A type given to the constructor is kept.
                 Archivo_contenido = System.IO.File.ReadAllLines(ruta_aux);
                 for (int cont = 0; cont < Archivo_contenido.Length; cont++)
                 {
@@ -113,7 +115,8 @@ namespace EasyPrintDriver
                             tamLetra = Int32.Parse(arrLinea[1].ToString());
                             break;
                         case "TIPO_IMPRESORA":
-                            tipoImpresora = arrLinea[1].ToString();
+                            if (String.IsNullOrEmpty(tipoRecibido))
+                                tipoImpresora = arrLinea[1].ToString();
                             break;
                         case "NOMBRE_IMPRESORA":
                             NombreImpresora = arrLinea[1].ToString();
@@ -143,7 +146,8 @@ namespace EasyPrintDriver
             {
                 // The configured printer type is replaced by MATRICIAL. TAMANIO is left unset, so
                 // the font falls back to size 10 below.
-                tipoImpresora = "MATRICIAL";
+                if (String.IsNullOrEmpty(tipoRecibido))
+                    tipoImpresora = "MATRICIAL";
             }
 
             try
