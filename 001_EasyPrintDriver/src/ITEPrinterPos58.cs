@@ -72,6 +72,7 @@ namespace EasyPrintDriver
         }
         public ITEPrinterPos58(string tipoImpresora)
         {
+            this.tipoImpresora = tipoImpresora;
             LeerArchivoConfiguracion();
 
         }
@@ -90,6 +91,7 @@ namespace EasyPrintDriver
 
             int tamLetra = 0;
             string fuenteEncabezado = "Arial";
+            string tipoRecibido = tipoImpresora;
             string lineaLectura;
             string[] Archivo_contenido;
 
@@ -97,7 +99,7 @@ namespace EasyPrintDriver
             {
                 // Each line is read as KEY=value. A line for a known key with no '=', or a TAMANIO
                 // that is not a number, throws. All keys after that line are then ignored, and the
-                // type falls back to MATRICIAL.
+                // type falls back to MATRICIAL. A type given to the constructor is kept.
                 Archivo_contenido = System.IO.File.ReadAllLines(ruta_aux);
                 for (int cont = 0; cont < Archivo_contenido.Length; cont++)
                 {
@@ -113,7 +115,8 @@ namespace EasyPrintDriver
                             tamLetra = Int32.Parse(arrLinea[1].ToString());
                             break;
                         case "TIPO_IMPRESORA":
-                            tipoImpresora = arrLinea[1].ToString();
+                            if (String.IsNullOrEmpty(tipoRecibido))
+                                tipoImpresora = arrLinea[1].ToString();
                             break;
                         case "NOMBRE_IMPRESORA":
                             NombreImpresora = arrLinea[1].ToString();
@@ -143,7 +146,8 @@ namespace EasyPrintDriver
             {
                 // The configured printer type is replaced by MATRICIAL. TAMANIO is left unset, so
                 // the font falls back to size 10 below.
-                tipoImpresora = "MATRICIAL";
+                if (String.IsNullOrEmpty(tipoRecibido))
+                    tipoImpresora = "MATRICIAL";
             }
 
             try
@@ -307,6 +311,10 @@ namespace EasyPrintDriver
                 {
                     throw new Exception("Error al imprimir documento:" + e.Message);
                 }
+                finally
+                {
+                    pd.Dispose();
+                }
             }
             if (AbrirCajonero)
             {
@@ -348,8 +356,7 @@ namespace EasyPrintDriver
                     {
                         this.CadenaImpresion = cadenaImpresion;
                         pd_ArmarCadena();
-                        // In text mode, the already-built string is sent once per copy. The
-                        // counter is not reset first, so the header is only parsed if it was 0.
+                        // In text mode, the already-built string is sent once per copy.
                         for (int i = 0; i < nroCopias; i++)
                         {
                             this.ImprimirTicket(NombreImpresora);
@@ -936,6 +943,8 @@ namespace EasyPrintDriver
         //Arma la cadena completa del documento
         private void pd_ArmarCadena()
         {
+            count = 0; //Numero de renglon
+            cadenaImprimir = "";
             string[] temp1 = CadenaImpresion.Split('|');
             string cadena = "";
             try
@@ -1059,12 +1068,13 @@ namespace EasyPrintDriver
         //Obtiene el numero de copias a sacar del documento
         private void ObtenerCopias()
         {
-            // The copy count is read from the first '~' row while the counter is still 0. If the
-            // counter is not 0, nroCopias keeps its previous value.
+            // The copy count is read from the first '@' row. This runs on the raw string, before
+            // pd_PrintPage rewrites the markers to '~'.
+            count = 0; //Numero de renglon
             string[] temp1 = CadenaImpresion.Split('|');
             foreach (string temp in temp1) //Ahora comenzamos a sacar las columnas
             {
-                string[] temp2 = temp.Split('~');
+                string[] temp2 = temp.Split('@');
                 if (temp2.Length > 1)
                 {
                     string celda = temp2[0];
@@ -1093,10 +1103,10 @@ namespace EasyPrintDriver
                 cmd_avance = "\u001Bd" + "\x07";
                 cmd_cajonero = "\x1Bp" + "\0" + (char)15 + ((char)150);
                 cmd_corte = "\x1Bm";
-                // Accented letters are swapped for the printer's own characters before the UTF-8
-                // send. TERMICA CONTROLADOR sends the text unchanged.
+                // Accented letters are swapped for the printer's own characters before the send,
+                // one byte per character. TERMICA CONTROLADOR sends the text unchanged.
                 CambiosTildes();
-                RawPrinterHelper.SendUtf8StringToPrinter(impresora, cadenaImprimir);
+                RawPrinterHelper.SendStringToPrinter(impresora, cadenaImprimir);
                 RawPrinterHelper.SendStringToPrinter(impresora, cmd_avance);
                 if (AbrirCajonero)
                     RawPrinterHelper.SendStringToPrinter(impresora, cmd_cajonero);
@@ -1108,7 +1118,7 @@ namespace EasyPrintDriver
                 cmd_corte = "\x1Bm";
                 cmd_avance = "\u001Bd" + "\x04";
                 CambiosTildes();
-                RawPrinterHelper.SendUtf8StringToPrinter(impresora, cadenaImprimir);
+                RawPrinterHelper.SendStringToPrinter(impresora, cadenaImprimir);
                 RawPrinterHelper.SendStringToPrinter(impresora, cmd_avance);
                 RawPrinterHelper.SendStringToPrinter(impresora, cmd_corte);
             }
@@ -1582,7 +1592,7 @@ namespace EasyPrintDriver
                         {
                             // A printer counts as online unless WorkOffline is true or
                             // PrinterStatus is 7.
-                            if (printer["WorkOffline"].ToString().ToLower().Equals("true") || (printer["PrinterStatus"].Equals(7)))
+                            if (printer["WorkOffline"].ToString().ToLower().Equals("true") || (printer["PrinterStatus"].ToString().Equals("7")))
                                 //PrinterStatus 7 cuando la impresora está detectada pero en estado Offline. WorkOffline true cuando la impresora está desconectada físicamente.
                                 IsOnline = false;
                             else
