@@ -951,9 +951,9 @@ namespace EasyPrintDriver
             {
                 foreach (string temp in temp1) //Ahora comenzamos a sacar las columnas
                 {
-                    // The text-mode builder splits on '@', the raw markers, so it must run on the
-                    // string before pd_PrintPage rewrites them to '~'.
-                    string[] temp2 = temp.Split('@');
+                    // The text-mode builder splits on the @X@ markers, as pd_PrintPage does, so an
+                    // '@' inside the text, as in an e-mail address, stays in the row.
+                    string[] temp2 = temp.Replace("@I@", "~I~").Replace("@C@", "~C~").Replace("@D@", "~D~").Split('~');
                     if (temp2.Length > 1)
                     {
                         string celda = temp2[0];

@@ -105,7 +105,9 @@ namespace Comercial.Tests
                 .Single(r => r["idReciboCobro"].Equals(secuencial) && (DateTime)r["fechaRegistro"] >= desde);
             Assert.Contains("NRO. " + secuencial, guardado("tbl_ReciboCobroCliente")["cadenaImpresion"].ToString());
             Assert.Equal("001007000012345", guardado("tbl_ReciboCobroClienteFacturas")["numeroFactura"]);
-            Assert.Equal(2, Veces(ImpresionTests.Salida(antes), "NRO. " + secuencial));
+            string ticket = ImpresionTests.Salida(antes);
+            Assert.Equal(2, Veces(ticket, "NRO. " + secuencial));
+            Assert.Equal(2, Veces(ticket, "pagos@lacosta.example"));
         }
 
         [Fact]
