@@ -367,12 +367,12 @@ namespace LogicaNegocioXML
                     intnuevo++;
                     string sentewhere = "";
 
-                    cmd.CommandText = "delete from " + dt.TableName + " ";
-                    cmd.Parameters.Clear();
-                    cmd.ExecuteNonQuery();
-
                     if (nuevo)
                     {
+                        cmd.CommandText = "delete from " + dt.TableName + " ";
+                        cmd.Parameters.Clear();
+                        cmd.ExecuteNonQuery();
+
                         foreach (DataRow fila in dt.Rows)
                         {
                             cmd.CommandText = "insert into " + dt.TableName + " (";

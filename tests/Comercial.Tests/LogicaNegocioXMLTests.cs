@@ -97,6 +97,21 @@ namespace Comercial.Tests
         }
 
         [Fact]
+        public void GuardarVariasTablasConBarradoActualizaSinBorrarLaTabla()
+        {
+            var logica = BaseConDatos();
+            DataTable pedido = logica.pedidocab("pedidomat='P0001'", "");
+            pedido.Rows[0]["total"] = 250.5m;
+            pedido.PrimaryKey = new[] { pedido.Columns["pedidomat"] };
+            DataSet ds = new DataSet();
+            ds.Tables.Add(pedido);
+
+            Assert.Equal("OK", logica.guardarvariastablasconbarrado(ds, new[] { false }));
+
+            Assert.Equal(new[] { "250.5", "72", "39.5" }, Columna(logica.pedidocab("", "pedidomat"), "total"));
+        }
+
+        [Fact]
         public void ActualizarEstadoPedidoGuardaEstadoYObservacion()
         {
             var logica = BaseConDatos();
