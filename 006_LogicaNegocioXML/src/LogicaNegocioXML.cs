@@ -318,6 +318,8 @@ namespace LogicaNegocioXML
                             string valor = "";
                             foreach (DataColumn column in dt.Columns)
                             {
+                                if (column.AutoIncrement)
+                                    continue;
                                 if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
                                 {
                                     valor = "?";
@@ -417,6 +419,8 @@ namespace LogicaNegocioXML
                             string valor = "";
                             foreach (DataColumn column in dt.Columns)
                             {
+                                if (column.AutoIncrement)
+                                    continue;
                                 if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
                                 {
                                     valor = "?";

@@ -111,6 +111,29 @@ namespace Comercial.Tests
             Assert.Equal(new[] { "250.5", "72", "39.5" }, Columna(logica.pedidocab("", "pedidomat"), "total"));
         }
 
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void GuardarVariasTablasActualizaSinTocarLaColumnaAutonumerica(bool conBarrado)
+        {
+            var logica = BaseConDatos();
+            logica.EjecturaSQL("create table tbl_notas (id integer primary key autoincrement, codigo varchar(10), nota varchar(50))", "");
+            logica.EjecturaSQL("insert into tbl_notas (codigo, nota) values ('A', 'uno')", "");
+            DataTable notas = new DataTable("tbl_notas");
+            notas.Columns.Add("id", typeof(int)).AutoIncrement = true;
+            notas.Columns.Add("codigo");
+            notas.Columns.Add("nota");
+            notas.PrimaryKey = new[] { notas.Columns["codigo"] };
+            notas.Rows.Add(null, "A", "dos");
+            DataSet ds = new DataSet();
+            ds.Tables.Add(notas);
+
+            Assert.Equal("OK", conBarrado ? logica.guardarvariastablasconbarrado(ds, new[] { false }) : logica.guardarvariastablas(ds, new[] { false }));
+
+            DataRow guardada = logica.EjecturaSQL("select * from tbl_notas", "").Rows[0];
+            Assert.Equal("1 dos", guardada["id"] + " " + guardada["nota"]);
+        }
+
         [Fact]
         public void ActualizarEstadoPedidoGuardaEstadoYObservacion()
         {
