@@ -288,7 +288,7 @@ namespace LogicaNegocioXML
                                     else
                                         variables += "," + column.ColumnName;
                                 if (!column.AutoIncrement)
-                                    if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                                    if (column.DataType.Name.Equals("String"))
                                     {
                                         if (valores.Equals(""))
                                             valores += "?";
@@ -320,7 +320,7 @@ namespace LogicaNegocioXML
                             {
                                 if (column.AutoIncrement)
                                     continue;
-                                if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                                if (column.DataType.Name.Equals("String"))
                                 {
                                     valor = "?";
                                     cmd.Parameters.AddWithValue("@p" + cmd.Parameters.Count, fila[column.ColumnName].ToString());
@@ -389,7 +389,7 @@ namespace LogicaNegocioXML
                                     else
                                         variables += "," + column.ColumnName;
                                 if (!column.AutoIncrement)
-                                    if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                                    if (column.DataType.Name.Equals("String"))
                                     {
                                         if (valores.Equals(""))
                                             valores += "?";
@@ -421,7 +421,7 @@ namespace LogicaNegocioXML
                             {
                                 if (column.AutoIncrement)
                                     continue;
-                                if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                                if (column.DataType.Name.Equals("String"))
                                 {
                                     valor = "?";
                                     cmd.Parameters.AddWithValue("@p" + cmd.Parameters.Count, fila[column.ColumnName].ToString());
@@ -491,7 +491,7 @@ namespace LogicaNegocioXML
             string where = "";
             foreach (DataColumn column in dt.PrimaryKey)
             {
-                if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                if (column.DataType.Name.Equals("String"))
                 {
                     if (where.Equals(""))
                         where += column.ColumnName + "= ?";

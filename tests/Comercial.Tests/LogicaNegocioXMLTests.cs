@@ -134,6 +134,41 @@ namespace Comercial.Tests
             Assert.Equal("1 dos", guardada["id"] + " " + guardada["nota"]);
         }
 
+        [Theory]
+        [InlineData(false, true)]
+        [InlineData(false, false)]
+        [InlineData(true, true)]
+        [InlineData(true, false)]
+        public void GuardarVariasTablasGuardaLaFechaNulaComoNula(bool conBarrado, bool nuevo)
+        {
+            var logica = BaseConDatos();
+            DataTable pedido = logica.pedidocab("pedidomat='P0001'", "");
+            pedido.Rows[0]["pedidomat"] = nuevo ? "P0009" : "P0001";
+            pedido.Rows[0]["fecha"] = DBNull.Value;
+            pedido.PrimaryKey = new[] { pedido.Columns["pedidomat"] };
+            DataSet ds = new DataSet();
+            ds.Tables.Add(pedido);
+
+            Assert.Equal("OK", conBarrado ? logica.guardarvariastablasconbarrado(ds, new[] { nuevo }) : logica.guardarvariastablas(ds, new[] { nuevo }));
+
+            Assert.Equal(new[] { pedido.Rows[0]["pedidomat"].ToString() }, Columna(logica.pedidocab("fecha is null", ""), "pedidomat"));
+        }
+
+        [Fact]
+        public void GuardarVariasTablasActualizaPorUnaClaveConFecha()
+        {
+            var logica = BaseConDatos();
+            DataTable pedido = logica.pedidocab("pedidomat='P0001'", "");
+            pedido.Rows[0]["total"] = 250.5m;
+            pedido.PrimaryKey = new[] { pedido.Columns["pedidomat"], pedido.Columns["fecha"] };
+            DataSet ds = new DataSet();
+            ds.Tables.Add(pedido);
+
+            Assert.Equal("OK", logica.guardarvariastablas(ds, new[] { false }));
+
+            Assert.Equal(250.5m, logica.pedidocab("pedidomat='P0001'", "").Rows[0]["total"]);
+        }
+
         [Fact]
         public void ActualizarEstadoPedidoGuardaEstadoYObservacion()
         {
