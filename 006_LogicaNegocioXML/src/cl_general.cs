@@ -19,7 +19,10 @@ namespace LogicaNegocioXML
             using (DataSet ds = new DataSet())
             {
                 //Use DataRelation to join both the tables
-                ds.Tables.AddRange(new DataTable[] { First.Copy(), Second.Copy() });
+                // The second copy goes in unnamed, so tables of the same name (a self-join) fit in one DataSet
+                DataTable segunda = Second.Copy();
+                segunda.TableName = "";
+                ds.Tables.AddRange(new DataTable[] { First.Copy(), segunda });
                 // Create DataRelation
                 DataColumn[] AllFJC = new DataColumn[FJC.Length];
                 for (int i = 0; i < AllFJC.Length; i++)

@@ -27,6 +27,7 @@ namespace Comercial.Tests
             Assert.Equal(1, unida.Rows.Count);
             DataRow f2 = unida.Rows[0];
             Assert.Equal(5m, f2["valor_2"]);
+            Assert.Equal(2, cl_general.Join(facturas, facturas, "numero", "numero").Rows.Count);
         }
     }
 }
