@@ -237,6 +237,8 @@ namespace LogicaNegocioXML
             {
                 parametros = parametros.TrimEnd(' ', ',');				
 			}
+            else
+                parametros = "NULL";
 
             DataTable dtcom_bonificaciones = new DataTable("com_bonificaciones");
 
