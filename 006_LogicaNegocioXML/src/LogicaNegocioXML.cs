@@ -237,6 +237,8 @@ namespace LogicaNegocioXML
             {
                 parametros = parametros.TrimEnd(' ', ',');				
 			}
+            else
+                parametros = "NULL";
 
             DataTable dtcom_bonificaciones = new DataTable("com_bonificaciones");
 
@@ -288,7 +290,7 @@ namespace LogicaNegocioXML
                                     else
                                         variables += "," + column.ColumnName;
                                 if (!column.AutoIncrement)
-                                    if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                                    if (column.DataType.Name.Equals("String"))
                                     {
                                         if (valores.Equals(""))
                                             valores += "?";
@@ -318,7 +320,9 @@ namespace LogicaNegocioXML
                             string valor = "";
                             foreach (DataColumn column in dt.Columns)
                             {
-                                if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                                if (column.AutoIncrement)
+                                    continue;
+                                if (column.DataType.Name.Equals("String"))
                                 {
                                     valor = "?";
                                     cmd.Parameters.AddWithValue("@p" + cmd.Parameters.Count, fila[column.ColumnName].ToString());
@@ -367,12 +371,12 @@ namespace LogicaNegocioXML
                     intnuevo++;
                     string sentewhere = "";
 
-                    cmd.CommandText = "delete from " + dt.TableName + " ";
-                    cmd.Parameters.Clear();
-                    cmd.ExecuteNonQuery();
-
                     if (nuevo)
                     {
+                        cmd.CommandText = "delete from " + dt.TableName + " ";
+                        cmd.Parameters.Clear();
+                        cmd.ExecuteNonQuery();
+
                         foreach (DataRow fila in dt.Rows)
                         {
                             cmd.CommandText = "insert into " + dt.TableName + " (";
@@ -387,7 +391,7 @@ namespace LogicaNegocioXML
                                     else
                                         variables += "," + column.ColumnName;
                                 if (!column.AutoIncrement)
-                                    if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                                    if (column.DataType.Name.Equals("String"))
                                     {
                                         if (valores.Equals(""))
                                             valores += "?";
@@ -417,7 +421,9 @@ namespace LogicaNegocioXML
                             string valor = "";
                             foreach (DataColumn column in dt.Columns)
                             {
-                                if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                                if (column.AutoIncrement)
+                                    continue;
+                                if (column.DataType.Name.Equals("String"))
                                 {
                                     valor = "?";
                                     cmd.Parameters.AddWithValue("@p" + cmd.Parameters.Count, fila[column.ColumnName].ToString());
@@ -487,7 +493,7 @@ namespace LogicaNegocioXML
             string where = "";
             foreach (DataColumn column in dt.PrimaryKey)
             {
-                if (column.DataType.Name.Equals("String") || column.DataType.Name.Equals("DateTime"))
+                if (column.DataType.Name.Equals("String"))
                 {
                     if (where.Equals(""))
                         where += column.ColumnName + "= ?";

@@ -97,6 +97,79 @@ namespace Comercial.Tests
         }
 
         [Fact]
+        public void GuardarVariasTablasConBarradoActualizaSinBorrarLaTabla()
+        {
+            var logica = BaseConDatos();
+            DataTable pedido = logica.pedidocab("pedidomat='P0001'", "");
+            pedido.Rows[0]["total"] = 250.5m;
+            pedido.PrimaryKey = new[] { pedido.Columns["pedidomat"] };
+            DataSet ds = new DataSet();
+            ds.Tables.Add(pedido);
+
+            Assert.Equal("OK", logica.guardarvariastablasconbarrado(ds, new[] { false }));
+
+            Assert.Equal(new[] { "250.5", "72", "39.5" }, Columna(logica.pedidocab("", "pedidomat"), "total"));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void GuardarVariasTablasActualizaSinTocarLaColumnaAutonumerica(bool conBarrado)
+        {
+            var logica = BaseConDatos();
+            logica.EjecturaSQL("create table tbl_notas (id integer primary key autoincrement, codigo varchar(10), nota varchar(50))", "");
+            logica.EjecturaSQL("insert into tbl_notas (codigo, nota) values ('A', 'uno')", "");
+            DataTable notas = new DataTable("tbl_notas");
+            notas.Columns.Add("id", typeof(int)).AutoIncrement = true;
+            notas.Columns.Add("codigo");
+            notas.Columns.Add("nota");
+            notas.PrimaryKey = new[] { notas.Columns["codigo"] };
+            notas.Rows.Add(null, "A", "dos");
+            DataSet ds = new DataSet();
+            ds.Tables.Add(notas);
+
+            Assert.Equal("OK", conBarrado ? logica.guardarvariastablasconbarrado(ds, new[] { false }) : logica.guardarvariastablas(ds, new[] { false }));
+
+            DataRow guardada = logica.EjecturaSQL("select * from tbl_notas", "").Rows[0];
+            Assert.Equal("1 dos", guardada["id"] + " " + guardada["nota"]);
+        }
+
+        [Theory]
+        [InlineData(false, true)]
+        [InlineData(false, false)]
+        [InlineData(true, true)]
+        [InlineData(true, false)]
+        public void GuardarVariasTablasGuardaLaFechaNulaComoNula(bool conBarrado, bool nuevo)
+        {
+            var logica = BaseConDatos();
+            DataTable pedido = logica.pedidocab("pedidomat='P0001'", "");
+            pedido.Rows[0]["pedidomat"] = nuevo ? "P0009" : "P0001";
+            pedido.Rows[0]["fecha"] = DBNull.Value;
+            pedido.PrimaryKey = new[] { pedido.Columns["pedidomat"] };
+            DataSet ds = new DataSet();
+            ds.Tables.Add(pedido);
+
+            Assert.Equal("OK", conBarrado ? logica.guardarvariastablasconbarrado(ds, new[] { nuevo }) : logica.guardarvariastablas(ds, new[] { nuevo }));
+
+            Assert.Equal(new[] { pedido.Rows[0]["pedidomat"].ToString() }, Columna(logica.pedidocab("fecha is null", ""), "pedidomat"));
+        }
+
+        [Fact]
+        public void GuardarVariasTablasActualizaPorUnaClaveConFecha()
+        {
+            var logica = BaseConDatos();
+            DataTable pedido = logica.pedidocab("pedidomat='P0001'", "");
+            pedido.Rows[0]["total"] = 250.5m;
+            pedido.PrimaryKey = new[] { pedido.Columns["pedidomat"], pedido.Columns["fecha"] };
+            DataSet ds = new DataSet();
+            ds.Tables.Add(pedido);
+
+            Assert.Equal("OK", logica.guardarvariastablas(ds, new[] { false }));
+
+            Assert.Equal(250.5m, logica.pedidocab("pedidomat='P0001'", "").Rows[0]["total"]);
+        }
+
+        [Fact]
         public void ActualizarEstadoPedidoGuardaEstadoYObservacion()
         {
             var logica = BaseConDatos();
