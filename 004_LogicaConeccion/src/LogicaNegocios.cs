@@ -193,9 +193,8 @@ namespace LogicaConeccion
                 Byte[] datos = cliente.archivo(sql, tabla, maquina);
                 // FileMode.Create replaces any earlier ZIP for the same tabla. The download runs
                 // first, so a failed service call leaves the previous file untouched.
-                BinaryWriter writer = new BinaryWriter(System.IO.File.Open(destino, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite));
-                writer.Write(datos);
-                writer.Close();
+                using (BinaryWriter writer = new BinaryWriter(System.IO.File.Open(destino, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite)))
+                    writer.Write(datos);
                 // On success this returns the BaseXml folder with a trailing backslash, not the
                 // ZIP path. The file itself is that folder plus tabla plus ".ZIP".
                 return ruta + "\\BaseXml\\";

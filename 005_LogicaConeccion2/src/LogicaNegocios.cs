@@ -225,9 +225,8 @@ namespace LogicaConeccion2
                 // create directories. FileMode.Create overwrites an earlier archive of the same
                 // table. Example: ruta "C:\App" and tabla "CLIENTES" write
                 // C:\App\BaseXml\CLIENTES.ZIP.
-                BinaryWriter writer = new BinaryWriter(File.Open(ruta + "\\BaseXml\\" + tabla + ".ZIP", FileMode.Create, FileAccess.ReadWrite));
-                writer.Write(bit);
-                writer.Close();
+                using (BinaryWriter writer = new BinaryWriter(File.Open(ruta + "\\BaseXml\\" + tabla + ".ZIP", FileMode.Create, FileAccess.ReadWrite)))
+                    writer.Write(bit);
                 // Success returns the folder path and failure returns text starting with "Error:
                 // ". Callers must test that prefix, since nothing is thrown.
                 return ruta + "\\BaseXml\\";
