@@ -272,6 +272,7 @@ namespace Comercial.Tests
                 TextBox ruc = Formulario.Buscar<TextBox>(frm, "txt_ruc");
                 ruc.Text = "1790012345001";
                 Formulario.Evento(ruc, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Formulario.Buscar<Button>(frm, "btnEstadoCuenta").PerformClick();
                 usuario.EnDialogo = f =>
                 {
                     f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = ruta;
