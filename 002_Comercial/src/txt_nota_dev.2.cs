@@ -430,9 +430,9 @@ namespace Comercial
         }
 
         /// <summary>
-        /// The grid reuses its editing controls, so handlers are attached according to the current
-        /// column index each time editing starts. Those positions must match the column order in
-        /// the designer.
+        /// The grid reuses its editing controls, so the key filters are taken off and attached again
+        /// according to the current column index each time editing starts. Those positions must
+        /// match the column order in the designer.
         /// </summary>
         private void dg_pagos_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
@@ -441,8 +441,6 @@ namespace Comercial
 
                 if (e.Control is TextBox)
                 {
-                    // The text editor is reused from column to column, so the key filters of the
-                    // previous column are removed before this column's filter is added.
                     (e.Control as TextBox).KeyPress -= new KeyPressEventHandler(txtValidar_CeldaPress);
                     (e.Control as TextBox).KeyPress -= new KeyPressEventHandler(txtValidar_CeldaPress1);
                     (e.Control as TextBox).KeyPress -= new KeyPressEventHandler(soloNumeros_KeyPress);
