@@ -1,5 +1,5 @@
 // Stand-in for the Exportable NuGet package (not served): the attribute and the enum that
-// 002_Comercial/src/Modelos/DetalleDevolucion.cs puts on its properties.
+// Comercial/Modelos/DetalleDevolucion.cs puts on its properties.
 namespace Exportable.Attribute
 {
     using Exportable.Models;
