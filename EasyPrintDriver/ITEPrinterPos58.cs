@@ -891,8 +891,7 @@ namespace EasyPrintDriver
         private string[] ArrayCadenaEspacios(string cadena)
         {
             string[] arregloCorregido = new string[4];
-            string des = cadena.TrimEnd();
-            string[] arregloAuxCadena = des.Split(new[] { new string(' ', 3) }, StringSplitOptions.RemoveEmptyEntries);
+            string[] arregloAuxCadena = cadena.TrimEnd().Split(new[] { new string(' ', 3) }, StringSplitOptions.RemoveEmptyEntries);
             // A DENOMIN. header is split again on two spaces, and its pieces fill consecutive
             // slots. The index is then wound back by the number of pieces, and later columns are
             // written one slot to the right. That is why the result has one extra slot, and any
@@ -907,8 +906,7 @@ namespace EasyPrintDriver
                             arregloCorregido[i] = arregloAuxCadena[i].Replace("I", "**");
                         else if (arregloAuxCadena[i].ToString().Contains("DENOMIN."))
                         {
-                            string dante = arregloAuxCadena[i].TrimEnd();
-                            string[] arregloCorrecto2 = dante.Split(new[] { new string(' ', 2) }, StringSplitOptions.RemoveEmptyEntries);
+                            string[] arregloCorrecto2 = arregloAuxCadena[i].TrimEnd().Split(new[] { new string(' ', 2) }, StringSplitOptions.RemoveEmptyEntries);
                             int correcto = 0;
                             for (correcto = 0; correcto < arregloCorrecto2.Length; correcto++)
                             {
@@ -1141,13 +1139,11 @@ namespace EasyPrintDriver
         {
             // This creates a new font at the current size and family. Since the result is stored
             // back in Fuente, the size stays whatever the settings file gave.
-            Font bstring = new Font(this.Fuente.FontFamily, this.Fuente.Size, FontStyle.Bold);
-            return bstring;
+            return new Font(this.Fuente.FontFamily, this.Fuente.Size, FontStyle.Bold);
         }
         public System.Drawing.Font TextNormal()
         {
-            Font cstring = new Font(this.Fuente.FontFamily, this.Fuente.Size, FontStyle.Regular);
-            return cstring;
+            return new Font(this.Fuente.FontFamily, this.Fuente.Size, FontStyle.Regular);
         }
         public string TextoDerecha(string par1)
         {
@@ -1459,18 +1455,16 @@ namespace EasyPrintDriver
             {
                 case "TERMICA CONTROLADOR":
                     int i = par1.Length;
-                    string muestra = par1;
-                    extremos = muestra;
-                    string muestra2 = par2;
+                    extremos = par1;
                     // The gap between the two texts is (maxCharDescription + 40) minus both
                     // lengths. For example, 65 + 40 - (5 + 8) = 92 spaces. If the texts are
                     // already longer, no spaces are added.
-                    i = (maxCharDescription + 40) - (muestra.Length + muestra2.Length);
+                    i = (maxCharDescription + 40) - (par1.Length + par2.Length);
                     for (int j = 0; j < i; j++)
                     {
                         extremos += " ";
                     }
-                    extremos = extremos + muestra2 + "\n";
+                    extremos = extremos + par2 + "\n";
                     break;
             }
 
@@ -1498,8 +1492,7 @@ namespace EasyPrintDriver
                     // height scaled by 15/58, plus a 3-unit gap. For example, 116 px gives
                     // 116/58*15 = 30, so 33 is stored. Every later line is pushed down by this
                     // amount through YPosition.
-                    double cil = (iImage.Height / 58d) * 15;
-                    this.imageHeight = (int)Math.Round(cil) + 3;
+                    this.imageHeight = (int)Math.Round((iImage.Height / 58d) * 15) + 3;
                 }
                 catch (Exception error)
                 {
@@ -1568,7 +1561,7 @@ namespace EasyPrintDriver
         //Metodos de estado de impresora
         public bool IsPrinterOnline(string printerName)
         {
-            string cornstarname = "";
+            string nombre = "";
             bool IsOnline = false;
 
             ManagementScope scope = new ManagementScope(ManagementPath.DefaultPath);
@@ -1577,18 +1570,18 @@ namespace EasyPrintDriver
 
             // All Win32_Printer instances are enumerated. A name with no match leaves the result
             // false, which is reported as offline.
-            ManagementClass coke = new ManagementClass("Win32_Printer");
+            ManagementClass claseImpresoras = new ManagementClass("Win32_Printer");
             ManagementObjectSearcher search = new ManagementObjectSearcher(scope, query);
 
-            using (ManagementObjectCollection coll = coke.GetInstances())
+            using (ManagementObjectCollection coll = claseImpresoras.GetInstances())
             {
                 foreach (ManagementObject printer in coll)
                 {
                     if (printer != null)
                     {
-                        cornstarname = printer["Name"].ToString().ToLower();
+                        nombre = printer["Name"].ToString().ToLower();
 
-                        if (cornstarname.Equals(printerName.ToLower()))
+                        if (nombre.Equals(printerName.ToLower()))
                         {
                             // A printer counts as online unless WorkOffline is true or
                             // PrinterStatus is 7.
