@@ -41,7 +41,6 @@ namespace LogicaNegocioXML
         {
             try
             {
-                string SQL = SQLQUERY;
                 DataTable dtTemp = new DataTable(tabla);
                 OleDbDataAdapter ad = new OleDbDataAdapter(SQLQUERY, MyConnection);
                 MyConnection.Open();
@@ -272,7 +271,6 @@ namespace LogicaNegocioXML
                 {
                     bool nuevo = nuevos[intnuevo];
                     intnuevo++;
-                    string sentewhere = "";
 
                     if (nuevo)
                     {
@@ -369,7 +367,6 @@ namespace LogicaNegocioXML
                 {
                     bool nuevo = nuevos[intnuevo];
                     intnuevo++;
-                    string sentewhere = "";
 
                     if (nuevo)
                     {
@@ -546,7 +543,6 @@ namespace LogicaNegocioXML
         {
             try
             {
-                List<string> listTables = new List<string>();
                 using (OleDbConnection connection = new OleDbConnection(connectionString))
                 {
                     connection.Open();
