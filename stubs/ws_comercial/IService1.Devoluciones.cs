@@ -15,7 +15,7 @@ namespace ws_comercial
         [XmlSerializerFormat(SupportFaults = true)]
         DataTable HistorialLicenciasControlados(string numeroIdcliente);
 
-        // 004 does not send guia: it arrives null.
+        // LogicaConeccion does not send guia: it arrives null.
         [OperationContract(Action = "http://tempuri.org/IService1/GuardarDevolucion", ReplyAction = "http://tempuri.org/IService1/GuardarDevolucionResponse")]
         [XmlSerializerFormat(SupportFaults = true)]
         string GuardarDevolucion(DataTable det, string usuario, string numeroIdcliente, decimal total, decimal subtotal, decimal descuento, decimal tarifa12, decimal tarifa0, decimal iva, string tipo, string causa, string estado, string guia);
@@ -76,7 +76,7 @@ namespace ws_comercial
         [XmlSerializerFormat(SupportFaults = true)]
         string enviarEmailDevoluciones(string emailusu, string emailusu1, string cabecera, string contenido);
 
-        // 005 sends stream as key/value entries and no name; 004 sends stream as one base64 file and its name.
+        // LogicaConeccion2 sends stream as key/value entries and no name; LogicaConeccion sends stream as one base64 file and its name.
         [OperationContract(Action = "http://tempuri.org/IService1/enviarEmailDevolucionesFile", ReplyAction = "http://tempuri.org/IService1/enviarEmailDevolucionesFileResponse")]
         [XmlSerializerFormat(SupportFaults = true)]
         string enviarEmailDevolucionesFile(string emailusu, string emailusu1, string cabecera, string contenido, Adjuntos stream, string name);
@@ -127,7 +127,7 @@ namespace ws_comercial
     }
 
     // The files of enviarEmailDevolucionesFile, read from either shape of the stream element:
-    // 005's <KeyValueOfstringbase64Binary><Key/><Value/></...> entries, or 004's base64 text (its name comes apart, Key stays null).
+    // LogicaConeccion2's <KeyValueOfstringbase64Binary><Key/><Value/></...> entries, or LogicaConeccion's base64 text (its name comes apart, Key stays null).
     public class Adjuntos : IXmlSerializable
     {
         public List<KeyValuePair<string, byte[]>> Archivos = new List<KeyValuePair<string, byte[]>>();

@@ -122,7 +122,7 @@ namespace ws_comercial
         string CupoSAP(string client);
     }
 
-    // Items of a string[] reply go in the namespace of the DataContract arrays, as 004's and 005's clients read them.
+    // Items of a string[] reply go in the namespace of the DataContract arrays, as LogicaConeccion's and LogicaConeccion2's clients read them.
     [MessageContract(WrapperName = "NotasCreditoAlmacenadasResponse", WrapperNamespace = "http://tempuri.org/", IsWrapped = true)]
     public class NotasCreditoAlmacenadasResponse
     {

@@ -209,7 +209,7 @@ namespace ws_comercial
             return EnviarCorreo(emailusu, emailusu1, cabecera, contenido, "", "");
         }
 
-        // The files stay in correos_adjuntos beside the mail; a file from 004 takes the name sent apart.
+        // The files stay in correos_adjuntos beside the mail; a file from LogicaConeccion takes the name sent apart.
         public string enviarEmailDevolucionesFile(string emailusu, string emailusu1, string cabecera, string contenido, Adjuntos stream, string name)
         {
             string respuesta = EnviarCorreo(emailusu, emailusu1, cabecera, contenido, "", "");

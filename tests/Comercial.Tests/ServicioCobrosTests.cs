@@ -134,14 +134,14 @@ namespace Comercial.Tests
         [Fact]
         public void LogicaConeccionLeeElMismoServicio()
         {
-            var ln004 = new LogicaConeccion.LogicaNegocios();
+            var lnAnterior = new LogicaConeccion.LogicaNegocios();
 
-            var partidas = ln004.CargarFacturasClientesSAP2("0990123456001", Url).PartAbiertasClientesResult;
+            var partidas = lnAnterior.CargarFacturasClientesSAP2("0990123456001", Url).PartAbiertasClientesResult;
 
             Assert.Equal(new[] { "001007000012390", "001007000012415", "001007000000910" }, partidas.Select(p => p.NumeroDocumento).ToArray());
             Assert.Equal(200m, partidas[2].ImporteML);
             Assert.Equal(new DateTime(2024, 4, 12), partidas[2].FechaDocumento);
-            Assert.Equal("CARLOS VERA", ln004.DatosVendedor("V002", Url).Rows[0]["ejecutivocuenta"]);
+            Assert.Equal("CARLOS VERA", lnAnterior.DatosVendedor("V002", Url).Rows[0]["ejecutivocuenta"]);
         }
     }
 }

@@ -173,17 +173,17 @@ namespace Comercial.Tests
         [Fact]
         public void LogicaConeccionGuardaSinGuiaAdjuntaUnArchivoYAnula()
         {
-            var ln004 = new LogicaConeccion.LogicaNegocios();
+            var lnAnterior = new LogicaConeccion.LogicaNegocios();
 
-            string id = ln004.GuardarDevolucion(DetalleDevolucion(), "jperez", "0990123456001", 56.35m, 49.00m, 0m, 49.00m, 0m, 7.35m, "02", "Envase roto", "INGRESADA", Url);
+            string id = lnAnterior.GuardarDevolucion(DetalleDevolucion(), "jperez", "0990123456001", 56.35m, 49.00m, 0m, 49.00m, 0m, 7.35m, "02", "Envase roto", "INGRESADA", Url);
 
-            DataRow cabecera = ln004.obtenerDevolucionCabecera(id, Url).Rows[0];
+            DataRow cabecera = lnAnterior.obtenerDevolucionCabecera(id, Url).Rows[0];
             Assert.Equal(new object[] { "PRODUCTO EN MAL ESTADO", DBNull.Value }, new[] { cabecera["tdv_descripcion"], cabecera["guia"] });
-            Assert.Equal("THINNER LACA GALON", ln004.ConsultaImpresion(int.Parse(id), Url).Rows[0]["Descripcion"]);
-            Assert.StartsWith("Se envio Correctamente", ln004.enviarEmailDevolucionesFile("jperez@torrarex.example", "", "Devolucion " + id, "-", ln004.DevolucionReportePDF(id, Url), "devolucion" + id + ".pdf", Url));
-            Assert.Equal(15m, ln004.Iva(Url));
-            Assert.Equal("OK", ln004.AnularDevolucion(int.Parse(id), Url));
-            Assert.Equal("ANULADA", ln004.obtenerDevolucionCabecera(id, Url).Rows[0]["estado"]);
+            Assert.Equal("THINNER LACA GALON", lnAnterior.ConsultaImpresion(int.Parse(id), Url).Rows[0]["Descripcion"]);
+            Assert.StartsWith("Se envio Correctamente", lnAnterior.enviarEmailDevolucionesFile("jperez@torrarex.example", "", "Devolucion " + id, "-", lnAnterior.DevolucionReportePDF(id, Url), "devolucion" + id + ".pdf", Url));
+            Assert.Equal(15m, lnAnterior.Iva(Url));
+            Assert.Equal("OK", lnAnterior.AnularDevolucion(int.Parse(id), Url));
+            Assert.Equal("ANULADA", lnAnterior.obtenerDevolucionCabecera(id, Url).Rows[0]["estado"]);
         }
 
         [Fact]
@@ -207,11 +207,11 @@ namespace Comercial.Tests
             Assert.ThrowsAny<CommunicationException>(() => ln.HistorialLicenciasControlados("0990123456001", red));
             Assert.ThrowsAny<CommunicationException>(() => ln.Bancos(red));
 
-            var ln004 = new LogicaConeccion.LogicaNegocios();
-            Assert.StartsWith("Error: ", ln004.enviaremail_cobros_singuardar("a@b.example", "", "-", "-", det, red));
-            Assert.StartsWith("Error: Nombre de tabla no válido.", ln004.archivo(Path.GetTempPath(), "select 1", "..\\x", "", red));
-            Assert.Null(ln004.FacturasDevolucion("A004", "", "", "", red));
-            Assert.ThrowsAny<CommunicationException>(() => ln004.HistorialLicenciasControlados("0990123456001", red));
+            var lnAnterior = new LogicaConeccion.LogicaNegocios();
+            Assert.StartsWith("Error: ", lnAnterior.enviaremail_cobros_singuardar("a@b.example", "", "-", "-", det, red));
+            Assert.StartsWith("Error: Nombre de tabla no válido.", lnAnterior.archivo(Path.GetTempPath(), "select 1", "..\\x", "", red));
+            Assert.Null(lnAnterior.FacturasDevolucion("A004", "", "", "", red));
+            Assert.ThrowsAny<CommunicationException>(() => lnAnterior.HistorialLicenciasControlados("0990123456001", red));
         }
     }
 }
