@@ -158,9 +158,7 @@ namespace LogicaConeccion
             {
                 Service1Client cliente = new Service1Client();
                 cliente.Endpoint.Address = new System.ServiceModel.EndpointAddress(red);
-                Byte[] fotos;
-                fotos = cliente.imagenbajar(idfoto);
-                return fotos;
+                return cliente.imagenbajar(idfoto);
             }
             catch (Exception)
             {
@@ -339,8 +337,7 @@ namespace LogicaConeccion
             {
                 Service1Client cliente = new Service1Client();
                 cliente.Endpoint.Address = new System.ServiceModel.EndpointAddress(red);
-                var json = cliente.CargarFacturasClientesSAP2(id_cliente);
-                return json;
+                return cliente.CargarFacturasClientesSAP2(id_cliente);
             }
             catch (Exception e)
             {

@@ -220,13 +220,13 @@ namespace LogicaConeccion2
                 obj.Endpoint.Address = new EndpointAddress(red);
                 // The whole archive arrives in one array, so its size is bounded by the binding's
                 // MaxReceivedMessageSize.
-                byte[] bit = obj.archivo(sql, tabla, maquina);
+                byte[] datos = obj.archivo(sql, tabla, maquina);
                 // The BaseXml folder under ruta must already exist, because File.Open does not
                 // create directories. FileMode.Create overwrites an earlier archive of the same
                 // table. Example: ruta "C:\App" and tabla "CLIENTES" write
                 // C:\App\BaseXml\CLIENTES.ZIP.
                 using (BinaryWriter writer = new BinaryWriter(File.Open(ruta + "\\BaseXml\\" + tabla + ".ZIP", FileMode.Create, FileAccess.ReadWrite)))
-                    writer.Write(bit);
+                    writer.Write(datos);
                 // Success returns the folder path and failure returns text starting with "Error:
                 // ". Callers must test that prefix, since nothing is thrown.
                 return ruta + "\\BaseXml\\";
@@ -542,8 +542,7 @@ namespace LogicaConeccion2
             {
                 ws_comercial.Service1Client obj = new ws_comercial.Service1Client(bindingVerificador(red), new EndpointAddress(red));
                 obj.Endpoint.Address = new EndpointAddress(red);
-                bool retval = obj.VerificarRetencionImpuesto(factura, impuesto);
-                return retval;
+                return obj.VerificarRetencionImpuesto(factura, impuesto);
             }
             catch (Exception ex)
             {
@@ -557,8 +556,7 @@ namespace LogicaConeccion2
             {
                 ws_comercial.Service1Client obj = new ws_comercial.Service1Client(bindingVerificador(red), new EndpointAddress(red));
                 obj.Endpoint.Address = new EndpointAddress(red);
-                string[] notascredito= obj.NotasCreditoAlmacenadas();
-                return notascredito;
+                return obj.NotasCreditoAlmacenadas();
             }
             catch (Exception)
             {
@@ -581,8 +579,7 @@ namespace LogicaConeccion2
             {
                 ws_comercial.Service1Client obj = new ws_comercial.Service1Client(bindingVerificador(red), new EndpointAddress(red));
                 obj.Endpoint.Address = new EndpointAddress(red);
-                ws_comercial.I110Respuesta retval =  obj.CargarFacturasClientesSAP2(id_cliente);
-                return retval;
+                return obj.CargarFacturasClientesSAP2(id_cliente);
             }
             catch (Exception ex)
             {
