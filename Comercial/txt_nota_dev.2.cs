@@ -222,17 +222,17 @@ namespace Comercial
             dg_pagos.Columns["banco"].Visible = false;
             dg_pagos.Columns["seriefactura"].Visible = false;
 
-            List<string> boolTipoCheque = new List<string> { "CHEQUE", "TRANSFERENCIA-DEPÓSITO" };
+            List<string> tiposConCuenta = new List<string> { "CHEQUE", "TRANSFERENCIA-DEPÓSITO" };
 
-            if (boolTipoCheque.Contains(tipoPago))
+            if (tiposConCuenta.Contains(tipoPago))
             {
                 dg_pagos.Columns["num_cuenta"].Visible = true;
                 dg_pagos.Columns["banco"].Visible = true;
             }
 
-            List<string> boolTipoRetencion = new List<string> { "PRONTO PAGO", "RETENCIONES", "NOTA DE CRÉDITO", "DESCUENTO COMERCIAL" };
+            List<string> tiposConFactura = new List<string> { "PRONTO PAGO", "RETENCIONES", "NOTA DE CRÉDITO", "DESCUENTO COMERCIAL" };
 
-            if (boolTipoRetencion.Contains(tipoPago))
+            if (tiposConFactura.Contains(tipoPago))
             {
                 dg_pagos.Columns["seriefactura"].Visible = true;
             }

@@ -13,30 +13,16 @@ namespace Comercial
     {
         private void dg_pagos_KeyUp(object sender, KeyEventArgs e)
         {
-            int c;
             int d = 0;
-            int e2 = 0;
             if (e.KeyCode == Keys.Return)
             {
                 if (dg_pagos.CurrentCell != null)
                 {
-                    c = 0;
                     d = dg_pagos.CurrentCell.ColumnIndex;
-                    e2 = dg_pagos.CurrentCell.ColumnIndex;
-                    int a1 = dg_pagos.Columns["cb_tipo_pago"].Index;
-                    int a2 = dg_pagos.Columns["nro_documento"].Index;
-                    int a3 = dg_pagos.Columns["num_cheque"].Index;
-                    int a4 = dg_pagos.Columns["num_cuenta"].Index;
-                    int a5 = dg_pagos.Columns["banco"].Index;
-                    int a6 = dg_pagos.Columns["porcentaje"].Index;
-                    int a7 = dg_pagos.Columns["valor_pago"].Index;
-                    int a8 = dg_pagos.Columns["fecha_pago"].Index;
-                    int a9 = dg_pagos.Columns["observacion"].Index;
                     // When editing is allowed, Return on any row but the first, outside
-                    // "valor_pago", moves the current cell back up one row in column d; c is
-                    // always 0 here.
-                    if (noedit == false && (dg_pagos.CurrentCell.RowIndex != 0 && e2 != a7))
-                        dg_pagos.CurrentCell = dg_pagos.Rows[dg_pagos.CurrentCell.RowIndex - 1 + c].Cells[d];
+                    // "valor_pago", moves the current cell back up one row in column d.
+                    if (noedit == false && (dg_pagos.CurrentCell.RowIndex != 0 && d != dg_pagos.Columns["valor_pago"].Index))
+                        dg_pagos.CurrentCell = dg_pagos.Rows[dg_pagos.CurrentCell.RowIndex - 1].Cells[d];
                     // Reassigning the current cell and writing its own value back re-raises the
                     // cell change, so edit events fire for the cell the user stays on.
                     dg_pagos.CurrentCell = dg_pagos.CurrentRow.Cells[d];
@@ -108,14 +94,14 @@ namespace Comercial
                 {
                     DateTime fechaPago = Convert.ToDateTime(dg_pagos.Rows[e.RowIndex].Cells["fecha_pago"].Value);
                     DateTime fechaActual = DateTime.Now;
-                    // The limit is today's date plus 7 days, despite the variable name; a payment
-                    // date past it counts as post-dated.
-                    DateTime frechaMaxima15Dias = fechaActual.Date.AddDays(7);
+                    // The limit is today's date plus 7 days; a payment date past it counts as
+                    // post-dated.
+                    DateTime fechaMaxima7Dias = fechaActual.Date.AddDays(7);
 
                     //Si la fecha actual es menor a la fecha de pago (aceptado)
                     if (Convert.ToDateTime(fechaActual.ToShortDateString()) <= Convert.ToDateTime(dg_pagos.Rows[e.RowIndex].Cells["fecha_pago"].Value))
                     {
-                        if (fechaPago > frechaMaxima15Dias)
+                        if (fechaPago > fechaMaxima7Dias)
                         {
                             // The upper bound is 13 months past today: with today at 1 March the
                             // last accepted date is 1 April of the following year.
@@ -170,7 +156,6 @@ namespace Comercial
                             // cleared.
                             if (notasCreditosFiltradas != null && notasCreditosFiltradas.Count() > 0)
                             {
-                                decimal valorTotalFactura; valorTotalFactura = 0;
                                 DataTable dt_Pagoan; dt_Pagoan = new DataTable();
                                 dt_Pagoan.Columns.Add("eliminar_pagos", typeof(Boolean));
                                 dt_Pagoan.Columns.Add("cb_tipo_pago", typeof(String));
@@ -676,7 +661,7 @@ namespace Comercial
         private void soloNumeros_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Backspace returns early so it is never blocked, even when the cell is already full.
-            if ((Int16)e.KeyChar == 8) return;
+            if (e.KeyChar == 8) return;
             if (!Char.IsControl(e.KeyChar) && !Char.IsDigit(e.KeyChar) && e.KeyChar != '.')
             {
                 e.Handled = true;
