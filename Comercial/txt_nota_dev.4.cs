@@ -96,7 +96,6 @@ namespace Comercial
                                 {
                                     if (r.Cells["seriefactura"].Value != null && r.Cells["seriefactura"].Value.ToString() != "")
                                     {
-                                        string A = dg_facturas.Rows[e.RowIndex].Cells["num_factura"].Value.ToString();
                                         if (dg_facturas.Rows[e.RowIndex].Cells["num_factura"].Value.ToString() == r.Cells["seriefactura"].Value.ToString())
                                         {
                                             r.Cells["seriefactura"].Value = "";
@@ -180,7 +179,6 @@ namespace Comercial
                     LogicaConeccion2.LogicaNegocios l = new LogicaConeccion2.LogicaNegocios();
                     DataTable dt = new DataTable();
                     DataTable dtvendedor = new DataTable();
-                    DataTable dtmailcliente = new DataTable();
                     string s = "";
                     string nombres = "";
                     // The return value is ignored. If the network dialog is cancelled, strweb

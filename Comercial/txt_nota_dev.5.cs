@@ -6,7 +6,7 @@ using System.Data;
 using System.IO;
 using System.Drawing;
 using ControlEspera;
-using clsPrintDriver = EasyPrintDriver.ITEPrinterPos58;
+using EasyPrintDriver;
 using Comercial.Modelos;
 
 namespace Comercial
@@ -570,12 +570,12 @@ namespace Comercial
 
                     //Imprimiendo
                     String nombre = "TM-H5000II Directo al Puerto";
-                    String ipv6 = string.Empty;
+                    String bandeja = string.Empty;
                     String Cadena_imprimir = string.Empty;
 
                     Cadena_imprimir = printer;
 
-                    clsPrintDriver objprinterDoc = new clsPrintDriver();
+                    ITEPrinterPos58 objprinterDoc = new ITEPrinterPos58();
                     objprinterDoc.AbrirCajonero = false;
 
                     if (dtRecibo_Cobro != null)
@@ -619,7 +619,7 @@ namespace Comercial
 
                     // The copy count goes to the printer in the header text of the print string,
                     // not as a separate argument.
-                    objprinterDoc.Print_Imprime_Documento(ref Cadena_imprimir, ref nombre, ref ipv6);
+                    objprinterDoc.Print_Imprime_Documento(ref Cadena_imprimir, ref nombre, ref bandeja);
 
                     MessageBox.Show("El recibo se imprimió correctamente y fue enviado al correo del cliente", "Aviso", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -684,8 +684,7 @@ namespace Comercial
             else
                 return source;
 
-            Bitmap result = GetResizedImage(source, newWidth, newHeight);
-            return result;
+            return GetResizedImage(source, newWidth, newHeight);
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using clsPrintDriver = EasyPrintDriver.ITEPrinterPos58;
+using EasyPrintDriver;
 using LogicaConeccion2;
 using MemoryClearing;
 using System.Linq;
@@ -82,21 +82,21 @@ namespace Comercial
             // printed line. For example, two EFECTIVO rows of 5.00 and 7.50 print a single
             // EFECTIVO line of 12.50.
             dt_nuevo_formapago.PrimaryKey = new DataColumn[1] { dt_nuevo_formapago.Columns["formapago"] };
-            foreach (DataGridViewRow row_locked in dg_pagos.Rows)
+            foreach (DataGridViewRow row_pago in dg_pagos.Rows)
             {
                 // Rows with no payment type selected are left out of the grouped lines.
-                if (row_locked.Cells["cb_tipo_pago"].Value != null)
+                if (row_pago.Cells["cb_tipo_pago"].Value != null)
                 {
-                    DataRow row_encontrado = dt_nuevo_formapago.Rows.Find(row_locked.Cells["cb_tipo_pago"].Value.ToString());
+                    DataRow row_encontrado = dt_nuevo_formapago.Rows.Find(row_pago.Cells["cb_tipo_pago"].Value.ToString());
                     if (row_encontrado != null)
                     {
-                        row_encontrado["valor"] = Math.Round(Convert.ToDecimal(row_encontrado["valor"]) + Convert.ToDecimal(row_locked.Cells["valor_pago"].Value.ToString()), 2);
+                        row_encontrado["valor"] = Math.Round(Convert.ToDecimal(row_encontrado["valor"]) + Convert.ToDecimal(row_pago.Cells["valor_pago"].Value.ToString()), 2);
                     }
                     else
                     {
                         DataRow dr = dt_nuevo_formapago.NewRow();
-                        dr["formapago"] = row_locked.Cells["cb_tipo_pago"].Value.ToString();
-                        dr["valor"] = Math.Round(Convert.ToDecimal(row_locked.Cells["valor_pago"].Value.ToString()), 2);
+                        dr["formapago"] = row_pago.Cells["cb_tipo_pago"].Value.ToString();
+                        dr["valor"] = Math.Round(Convert.ToDecimal(row_pago.Cells["valor_pago"].Value.ToString()), 2);
                         dt_nuevo_formapago.Rows.Add(dr);
                     }
                 }
@@ -134,7 +134,7 @@ namespace Comercial
             string strRutaCajonMonedero = string.Empty;
 
             strNombreComprobante = strMensajeEncabezado;
-            clsPrintDriver objPrintDriver = new clsPrintDriver();
+            ITEPrinterPos58 objPrintDriver = new ITEPrinterPos58();
             objPrintDriver.AbrirCajonero = false;
             string impresion = objPrintDriver.Print_Imprime_Documento(ref strNombreComprobante, ref strNombreImpresora, ref strRutaCajonMonedero);
             // The grids are locked only when the driver returns exactly "OK". On any other result
@@ -176,7 +176,6 @@ namespace Comercial
                     }
 
                     LogicaConeccion2.LogicaNegocios neg = new LogicaConeccion2.LogicaNegocios();
-                    DataTable dt_vendedor = new DataTable();
                     DataTable dt_email = new DataTable();
                     DataTable dt_datos_vendedor = new DataTable();
 

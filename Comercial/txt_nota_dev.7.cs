@@ -158,12 +158,12 @@ namespace Comercial
                     #region GUARDAR ARCHIVO 
 
                     string outputPath = "";
-                    SaveFileDialog OpenFD = new SaveFileDialog();
-                    OpenFD.Filter = "xlsx|*.xlsx";
-                    DialogResult opt = OpenFD.ShowDialog();
+                    SaveFileDialog SaveFD = new SaveFileDialog();
+                    SaveFD.Filter = "xlsx|*.xlsx";
+                    DialogResult opt = SaveFD.ShowDialog();
                     if (opt.Equals(DialogResult.OK))
                     {
-                        outputPath = OpenFD.FileName;
+                        outputPath = SaveFD.FileName;
                         if (!outputPath.Equals(""))
                         {
                             try
@@ -185,7 +185,7 @@ namespace Comercial
                         }
 
                     }
-                    OpenFD.Dispose();
+                    SaveFD.Dispose();
 
 
                     #endregion GUARDAR ARCHIVO
