@@ -68,15 +68,15 @@ namespace LogicaNegocioXML
                     {
                         // Yes they do, so loop thru and
                         // load the joined rows
-                        object[] s = firstRow.ItemArray;
+                        object[] first = firstRow.ItemArray;
                         foreach (DataRow row in rowsToJoin)
                         {
                             object[] second = row.ItemArray;
 
-                            object[] array = new object[s.Length + second.Length];
-                            Array.Copy(s, 0, array, 0, s.Length);
-                            Array.Copy(second, 0, array, s.Length, second.Length);
-                            table.LoadDataRow(array, true);
+                            object[] joined = new object[first.Length + second.Length];
+                            Array.Copy(first, 0, joined, 0, first.Length);
+                            Array.Copy(second, 0, joined, first.Length, second.Length);
+                            table.LoadDataRow(joined, true);
                         }
                     }
                 }
